@@ -1,0 +1,15 @@
+using obletec.zaldaTec.Contracts.Responses.Objects;
+using System.Collections.Generic;
+
+namespace obletec.zaldaTec.Contracts.Responses
+{
+    /// <summary>
+    /// Paging is nullable and may be absent.
+    /// </summary>
+    public interface ITasksResponseData
+    {
+        List<TaskResponseData> Tasks { get; set; }
+
+        PagingDto? Paging { get; set; }
+    }
+}

@@ -1,0 +1,43 @@
+#nullable enable
+
+using System.Net;
+using System.Net.Http;
+using System.Text.Json.Serialization;
+using io.zaldatec.access.Client;
+using io.zaldatec.access.Model;
+using io.zaldatec.common.Client;
+
+namespace io.zaldatec.access.Api
+{
+    /// <summary>
+    /// A DeleteAllNotificationRules interface response
+    /// </summary>
+    public interface IDeleteAllNotificationRulesApiResponse : io.zaldatec.common.Client.IApiResponse, io.zaldatec.common.Client.IOk<io.zaldatec.access.Model.IdentifierList>, io.zaldatec.common.Client.IUnauthorized<io.zaldatec.access.Model.BadCredentialsError>, io.zaldatec.common.Client.IForbidden<io.zaldatec.access.Model.ErrorMessage>, io.zaldatec.common.Client.ILocked<io.zaldatec.access.Model.ErrorMessage>, io.zaldatec.common.Client.IInternalServerError<io.zaldatec.access.Model.ErrorMessage>
+    {
+        /// <summary>
+        /// Returns true if the response is <see cref="System.Net.HttpStatusCode.OK"/>
+        /// </summary>
+        bool IsOk { get; }
+
+        /// <summary>
+        /// Returns true if the response is <see cref="System.Net.HttpStatusCode.Unauthorized"/>
+        /// </summary>
+        bool IsUnauthorized { get; }
+
+        /// <summary>
+        /// Returns true if the response is <see cref="System.Net.HttpStatusCode.Forbidden"/>
+        /// </summary>
+        bool IsForbidden { get; }
+
+        /// <summary>
+        /// Returns true if the response is <see cref="System.Net.HttpStatusCode.Locked"/>
+        /// </summary>
+        bool IsLocked { get; }
+
+        /// <summary>
+        /// Returns true if the response is <see cref="System.Net.HttpStatusCode.InternalServerError"/>
+        /// </summary>
+        bool IsInternalServerError { get; }
+
+    }
+}

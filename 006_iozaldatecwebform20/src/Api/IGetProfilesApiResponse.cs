@@ -1,0 +1,42 @@
+using System.Net.Http;
+
+using io.zaldatec.common.Api;
+using io.zaldatec.common.Client;
+using io.zaldatec.common.Model;
+using io.zaldatec.web_form_20.Model;
+
+namespace io.zaldatec.web_form_20.Api
+{
+    /// <summary>
+    /// Represents an API response of type <see cref="Status.OK"/> (Profiles successfully found)
+    /// </summary>
+    public partial interface IGetProfilesApiResponse :
+
+        IApiResponse,
+        IOk<io.zaldatec.web_form_20.Model.ProfilesPage>,
+        IBadRequest<io.zaldatec.web_form_20.Model.ValidationError>,
+        IUnauthorized<io.zaldatec.web_form_20.Model.Error>,
+        IForbidden<io.zaldatec.web_form_20.Model.Error>
+    {
+        /// <summary>
+        /// <see cref="true"/> if the response status is <see cref="Status.OK"/> (Profiles successfully found)
+        /// </summary>
+        bool IsOk { get; }
+
+        /// <summary>
+        /// <see cref="true"/> if the response status is <see cref="Status.BadRequest"/> (Validation error. Input is not valid)
+        /// </summary>
+        bool IsBadRequest { get; }
+        /// <summary>
+        /// <see cref="true"/> if the response status is <see cref="Status.Unauthorized"/> (OAuth2 token provided is not valid)
+        /// </summary>
+        bool IsUnauthorized { get; }
+        /// <summary>
+        /// <see cref="true"/> if the response status is <see cref="Status.Forbidden"/> (invalid or insufficient scope within the token provided)
+        /// </summary>
+        bool IsForbidden { get; }
+
+
+
+    }
+}
