@@ -11,7 +11,7 @@ namespace io.zaldatec.common.Client
     {
         protected TTokenBase[] _tokens;
 
-        public abstract System.Threading.Tasks.ValueTask<TTokenBase> GetAsync(string header = "", System.Threading.CancellationToken cancellation = default);
+        public abstract System.Threading.Tasks.ValueTask<TTokenBase> GetAsync(string header = "", System.Threading.CancellationToken cancellationToken = default);
 
         /// <inheritdoc />
         public TokenProvider(IEnumerable<TTokenBase> tokens)
