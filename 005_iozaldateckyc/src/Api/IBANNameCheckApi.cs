@@ -149,7 +149,7 @@ public sealed class IBANNameCheckApi : IIBANNameCheckApi, IApi
                 uriBuilderLocalVar.Path = HttpClient.BaseAddress!.AbsolutePath == "/" ? "/ibanNameCheck" : HttpClient.BaseAddress!.AbsolutePath + "/ibanNameCheck";
                 // A stream argument is sent as raw content. Anything else is serialized with the
                 // shared options.
-                httpRequestMessageLocalVar.Content = (ibanNameCheckCreateParams is Stream stream)
+                httpRequestMessageLocalVar.Content = (ibanNameCheckCreateParams as object is Stream stream)
                     ? new StreamContent(stream)
                     : new StringContent(JsonSerializer.Serialize(ibanNameCheckCreateParams, _jsonSerializerOptions));
                 

@@ -17,41 +17,7 @@ namespace io.zaldatec.kyc.Model;
 [JsonConverter(typeof(PaymentCounterpartJsonConverter))]
 public partial class PaymentCounterpart
 {
-    /// <summary>
-    /// Optional fields are held as Option so an omitted value (default, not set) can be told apart
-    /// from one set explicitly; only set options are written by WriteProperties.
-    /// </summary>
-    public PaymentCounterpart(string accountHolderName, string iban, Option<decimal?> amount = default, Option<string?> currency = default, Option<string?> bic = default, Option<string?> purpose = default)
-    {
-        AccountHolderName = accountHolderName;
-        Iban = iban;
-        // The Option is kept as passed, so an unset amount stays unset and is left out of the
-        // JSON.
-        AmountOption = amount;
-        CurrencyOption = currency;
-        BicOption = bic;
-        PurposeOption = purpose;
-    }
-
     partial void OnCreated();
-
-    public string AccountHolderName { get; set; }
-
-    public string Iban { get; set; }
-
-    public Option<decimal?> AmountOption { get; }
-
-    public Option<string?> CurrencyOption { get; }
-
-    public string? Currency => CurrencyOption.Value;
-
-    public Option<string?> BicOption { get; }
-
-    public string? Bic => BicOption.Value;
-
-    public Option<string?> PurposeOption { get; }
-
-    public string? Purpose => PurposeOption.Value;
 }
 
 /// <summary>

@@ -16,7 +16,7 @@ namespace io.zaldatec.kyc.Model
     /// <summary>
     /// PaymentCounterpart
     /// </summary>
-    public class PaymentCounterpart : IValidatableObject
+    public partial class PaymentCounterpart : IValidatableObject
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="PaymentCounterpart" /> class.
