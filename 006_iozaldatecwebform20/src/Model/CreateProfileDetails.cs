@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using io.zaldatec.common.Client;
-using OpenAPIDateConverter = io.zaldatec.web_form_20.Client.OpenAPIDateConverter;
+using OpenAPIDateConverter = io.zaldatec.common.Client.DateOnlyJsonConverter;
 
 namespace io.zaldatec.web_form_20.Model {
     /// <summary>

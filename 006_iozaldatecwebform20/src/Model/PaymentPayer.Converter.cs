@@ -2,9 +2,115 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using System;
 using io.zaldatec.common.Client;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Text;
 
 namespace io.zaldatec.web_form_20.Model
 {
+    /// <summary>
+    /// SCA payer object
+    /// </summary>
+    [JsonConverter(typeof(PaymentPayerJsonConverter))]
+    public class PaymentPayer : IValidatableObject
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="PaymentPayer" /> class.
+        /// </summary>
+        /// <param name="name">name</param>
+        /// <param name="iban">iban</param>
+        /// <param name="bic">bic</param>
+        /// <param name="address">address</param>
+        /// <param name="country">country</param>
+        [JsonConstructor]
+        public PaymentPayer(string name, string iban, Option<string?> bic = default, Option<string?> address = default, Option<CountryCode?> country = default)
+        {
+            Name = name;
+            Iban = iban;
+            BicOption = bic;
+            AddressOption = address;
+            CountryOption = country;
+        }
+
+        /// <summary>
+        /// Gets or Sets Name
+        /// </summary>
+        [JsonPropertyName("name")]
+        public string Name { get; set; }
+
+        /// <summary>
+        /// Gets or Sets Iban
+        /// </summary>
+        [JsonPropertyName("iban")]
+        public string Iban { get; set; }
+
+        /// <summary>
+        /// Used to track the state of Bic
+        /// </summary>
+        [JsonIgnore]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public Option<string?> BicOption { get; private set; }
+
+        /// <summary>
+        /// Gets or Sets Bic
+        /// </summary>
+        [JsonPropertyName("bic")]
+        public string? Bic { get { return this.BicOption; } set { this.BicOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Address
+        /// </summary>
+        [JsonIgnore]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public Option<string?> AddressOption { get; private set; }
+
+        /// <summary>
+        /// Gets or Sets Address
+        /// </summary>
+        [JsonPropertyName("address")]
+        public string? Address { get { return this.AddressOption; } set { this.AddressOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Country
+        /// </summary>
+        [JsonIgnore]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public Option<CountryCode?> CountryOption { get; private set; }
+
+        /// <summary>
+        /// Gets or Sets Country
+        /// </summary>
+        [JsonPropertyName("country")]
+        public CountryCode? Country { get { return this.CountryOption; } set { this.CountryOption = new Option<CountryCode?>(value); } }
+
+        /// <summary>
+        /// Returns the string presentation of the object
+        /// </summary>
+        /// <returns>String presentation of the object</returns>
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("class PaymentPayer {\n");
+            sb.Append("  Name: ").Append(Name).Append("\n");
+            sb.Append("  Iban: ").Append(Iban).Append("\n");
+            sb.Append("  Bic: ").Append(Bic).Append("\n");
+            sb.Append("  Address: ").Append(Address).Append("\n");
+            sb.Append("  Country: ").Append(Country).Append("\n");
+            sb.Append("}\n");
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// To validate all properties of the instance
+        /// </summary>
+        /// <param name="validationContext">Validation context</param>
+        /// <returns>Validation Result</returns>
+        IEnumerable<ValidationResult> IValidatableObject.Validate(ValidationContext validationContext)
+        {
+            yield break;
+        }
+    }
+
     /// <summary>
     /// SCA payer object
     /// </summary>

@@ -2,8 +2,121 @@ using System;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using io.zaldatec.common.Client;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Text;
 
 namespace io.zaldatec.web_form_20.Model {
+    /// <summary>
+    /// The recipient of a payment
+    /// </summary>
+    [JsonConverter(typeof(StandalonePaymentRecipientJsonConverter))]
+    public class StandalonePaymentRecipient : IValidatableObject
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="StandalonePaymentRecipient" /> class.
+        /// </summary>
+        /// <param name="iban">iban</param>
+        /// <param name="name">name</param>
+        /// <param name="bic">bic</param>
+        /// <param name="bankName">bankName</param>
+        /// <param name="address">address</param>
+        [JsonConstructor]
+        public StandalonePaymentRecipient(string iban, Option<string?> name = default, Option<string?> bic = default, Option<string?> bankName = default, Option<AddressData?> address = default)
+        {
+            Iban = iban;
+            NameOption = name;
+            BicOption = bic;
+            BankNameOption = bankName;
+            AddressOption = address;
+        }
+
+        /// <summary>
+        /// Gets or Sets Iban
+        /// </summary>
+        [JsonPropertyName("iban")]
+        public string Iban { get; set; }
+
+        /// <summary>
+        /// Used to track the state of Name
+        /// </summary>
+        [JsonIgnore]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public Option<string?> NameOption { get; private set; }
+
+        /// <summary>
+        /// Gets or Sets Name
+        /// </summary>
+        [JsonPropertyName("name")]
+        public string? Name { get { return this.NameOption; } set { this.NameOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Bic
+        /// </summary>
+        [JsonIgnore]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public Option<string?> BicOption { get; private set; }
+
+        /// <summary>
+        /// Gets or Sets Bic
+        /// </summary>
+        [JsonPropertyName("bic")]
+        public string? Bic { get { return this.BicOption; } set { this.BicOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of BankName
+        /// </summary>
+        [JsonIgnore]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public Option<string?> BankNameOption { get; private set; }
+
+        /// <summary>
+        /// Gets or Sets BankName
+        /// </summary>
+        [JsonPropertyName("bankName")]
+        public string? BankName { get { return this.BankNameOption; } set { this.BankNameOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Address
+        /// </summary>
+        [JsonIgnore]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public Option<AddressData?> AddressOption { get; private set; }
+
+        /// <summary>
+        /// Gets or Sets Address
+        /// </summary>
+        [JsonPropertyName("address")]
+        public AddressData? Address { get { return this.AddressOption; } set { this.AddressOption = new Option<AddressData?>(value); } }
+
+        /// <summary>
+        /// Returns the string presentation of the object
+        /// </summary>
+        /// <returns>String presentation of the object</returns>
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("class StandalonePaymentRecipient {\n");
+            sb.Append("  Iban: ").Append(Iban).Append("\n");
+            sb.Append("  Name: ").Append(Name).Append("\n");
+            sb.Append("  Bic: ").Append(Bic).Append("\n");
+            sb.Append("  BankName: ").Append(BankName).Append("\n");
+            sb.Append("  Address: ").Append(Address).Append("\n");
+            sb.Append("}\n");
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// To validate all properties of the instance
+        /// </summary>
+        /// <param name="validationContext">Validation context</param>
+        /// <returns>Validation Result</returns>
+        IEnumerable<ValidationResult> IValidatableObject.Validate(ValidationContext validationContext)
+        {
+            yield break;
+        }
+    }
+
 
   /// <summary>
   /// A Custom JSON converter for the StandalonePaymentRecipient

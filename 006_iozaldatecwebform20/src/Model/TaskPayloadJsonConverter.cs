@@ -1,9 +1,134 @@
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using io.zaldatec.common.Client;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Text;
 
 namespace io.zaldatec.web_form_20.Model
 {
+    /// <summary>
+    /// The payload of a task
+    /// </summary>
+    [JsonConverter(typeof(TaskPayloadJsonConverter))]
+    public class TaskPayload : IValidatableObject
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TaskPayload" /> class.
+        /// </summary>
+        /// <param name="bankConnectionId">bankConnectionId</param>
+        /// <param name="webForm">webForm</param>
+        /// <param name="errorCode">errorCode</param>
+        /// <param name="errorMessage">errorMessage</param>
+        [JsonConstructor]
+        public TaskPayload(long bankConnectionId, Option<WebFormInfo?> webForm = default, Option<ErrorCodeEnum?> errorCode = default, Option<string?> errorMessage = default)
+        {
+            BankConnectionId = bankConnectionId;
+            WebFormOption = webForm;
+            ErrorCodeOption = errorCode;
+            ErrorMessageOption = errorMessage;
+        }
+
+        /// <summary>
+        /// Defines ErrorCode; no code is known to this client, so every value reads as null.
+        /// </summary>
+        public enum ErrorCodeEnum
+        {
+        }
+
+        /// <summary>
+        /// Returns a <see cref="ErrorCodeEnum"/>, or null if the value is unknown
+        /// </summary>
+        /// <param name="value">The json value to convert.</param>
+        public static ErrorCodeEnum? ErrorCodeEnumFromStringOrDefault(string value)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Converts <see cref="ErrorCodeEnum"/> to the json value
+        /// </summary>
+        /// <param name="value">The <see cref="ErrorCodeEnum"/> to convert.</param>
+        public static string? ErrorCodeEnumToJsonValue(ErrorCodeEnum? value)
+        {
+            if (value == null)
+                return null;
+
+            throw new NotImplementedException($"Value could not be handled: '{value}'");
+        }
+
+        /// <summary>
+        /// Gets or Sets BankConnectionId
+        /// </summary>
+        [JsonPropertyName("bankConnectionId")]
+        public long BankConnectionId { get; set; }
+
+        /// <summary>
+        /// Used to track the state of WebForm
+        /// </summary>
+        [JsonIgnore]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public Option<WebFormInfo?> WebFormOption { get; private set; }
+
+        /// <summary>
+        /// Gets or Sets WebForm
+        /// </summary>
+        [JsonPropertyName("webForm")]
+        public WebFormInfo? WebForm { get { return this.WebFormOption; } set { this.WebFormOption = new Option<WebFormInfo?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of ErrorCode
+        /// </summary>
+        [JsonIgnore]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public Option<ErrorCodeEnum?> ErrorCodeOption { get; private set; }
+
+        /// <summary>
+        /// Gets or Sets ErrorCode
+        /// </summary>
+        [JsonPropertyName("errorCode")]
+        public ErrorCodeEnum? ErrorCode { get { return this.ErrorCodeOption; } set { this.ErrorCodeOption = new Option<ErrorCodeEnum?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of ErrorMessage
+        /// </summary>
+        [JsonIgnore]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public Option<string?> ErrorMessageOption { get; private set; }
+
+        /// <summary>
+        /// Gets or Sets ErrorMessage
+        /// </summary>
+        [JsonPropertyName("errorMessage")]
+        public string? ErrorMessage { get { return this.ErrorMessageOption; } set { this.ErrorMessageOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Returns the string presentation of the object
+        /// </summary>
+        /// <returns>String presentation of the object</returns>
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("class TaskPayload {\n");
+            sb.Append("  BankConnectionId: ").Append(BankConnectionId).Append("\n");
+            sb.Append("  WebForm: ").Append(WebForm).Append("\n");
+            sb.Append("  ErrorCode: ").Append(ErrorCode).Append("\n");
+            sb.Append("  ErrorMessage: ").Append(ErrorMessage).Append("\n");
+            sb.Append("}\n");
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// To validate all properties of the instance
+        /// </summary>
+        /// <param name="validationContext">Validation context</param>
+        /// <returns>Validation Result</returns>
+        IEnumerable<ValidationResult> IValidatableObject.Validate(ValidationContext validationContext)
+        {
+            yield break;
+        }
+    }
+
     /// <summary>
     /// A Json Converter for the <see cref="TaskPayload" /> type.
     /// </summary>

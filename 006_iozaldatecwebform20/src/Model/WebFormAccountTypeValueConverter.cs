@@ -7,6 +7,48 @@ using System.Text.Json.Serialization;
 namespace io.zaldatec.web_form_20.Model
 {
     /// <summary>
+    /// The account types a web form can import; the values match the contracts enum of the same name.
+    /// </summary>
+    [JsonConverter(typeof(WebFormAccountTypeJsonConverter))]
+    public enum WebFormAccountType
+    {
+        /// <summary>
+        /// Enum BAUSPAREN for value: BAUSPAREN
+        /// </summary>
+        BAUSPAREN = 1,
+
+        /// <summary>
+        /// Enum CHECKING for value: CHECKING
+        /// </summary>
+        CHECKING = 2,
+
+        /// <summary>
+        /// Enum CREDITCARD for value: CREDIT_CARD
+        /// </summary>
+        CREDITCARD = 3,
+
+        /// <summary>
+        /// Enum LOAN for value: LOAN
+        /// </summary>
+        LOAN = 4,
+
+        /// <summary>
+        /// Enum MEMBERSHIP for value: MEMBERSHIP
+        /// </summary>
+        MEMBERSHIP = 5,
+
+        /// <summary>
+        /// Enum SAVINGS for value: SAVINGS
+        /// </summary>
+        SAVINGS = 6,
+
+        /// <summary>
+        /// Enum SECURITY for value: SECURITY
+        /// </summary>
+        SECURITY = 7
+    }
+
+    /// <summary>
     /// A converter for handling the WebFormAccountType enum.
     /// </summary>
     public static class WebFormAccountTypeValueConverter

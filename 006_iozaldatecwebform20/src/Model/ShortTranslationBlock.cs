@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Text;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using io.zaldatec.common.Client;
+
+namespace io.zaldatec.web_form_20.Model
+{
+    /// <summary>
+    /// Custom texts for a short element
+    /// </summary>
+    [JsonConverter(typeof(ShortTranslationBlockJsonConverter))]
+    public class ShortTranslationBlock : IValidatableObject
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ShortTranslationBlock" /> class.
+        /// </summary>
+        [JsonConstructor]
+        public ShortTranslationBlock()
+        {
+        }
+
+        /// <summary>
+        /// Returns the string presentation of the object
+        /// </summary>
+        /// <returns>String presentation of the object</returns>
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("class ShortTranslationBlock {\n");
+            sb.Append("}\n");
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// To validate all properties of the instance
+        /// </summary>
+        /// <param name="validationContext">Validation context</param>
+        /// <returns>Validation Result</returns>
+        IEnumerable<ValidationResult> IValidatableObject.Validate(ValidationContext validationContext)
+        {
+            yield break;
+        }
+    }
+
+    /// <summary>
+    /// A Json converter for type <see cref="ShortTranslationBlock" />
+    /// </summary>
+    public class ShortTranslationBlockJsonConverter : JsonConverter<ShortTranslationBlock>
+    {
+        /// <summary>
+        /// Deserializes json to <see cref="ShortTranslationBlock" />
+        /// </summary>
+        public override ShortTranslationBlock Read(ref Utf8JsonReader utf8JsonReader, Type typeToConvert, JsonSerializerOptions jsonSerializerOptions)
+        {
+            int currentDepth = utf8JsonReader.CurrentDepth;
+
+            if (utf8JsonReader.TokenType != JsonTokenType.StartObject && utf8JsonReader.TokenType != JsonTokenType.StartArray)
+                throw new JsonException();
+
+            JsonTokenType startingTokenType = utf8JsonReader.TokenType;
+
+            while (utf8JsonReader.Read())
+            {
+                if (startingTokenType == JsonTokenType.StartObject && utf8JsonReader.TokenType == JsonTokenType.EndObject && currentDepth == utf8JsonReader.CurrentDepth)
+                    break;
+
+                if (startingTokenType == JsonTokenType.StartArray && utf8JsonReader.TokenType == JsonTokenType.EndArray && currentDepth == utf8JsonReader.CurrentDepth)
+                    break;
+            }
+
+            return new ShortTranslationBlock();
+        }
+
+        /// <summary>
+        /// Serializes a <see cref="ShortTranslationBlock" />
+        /// </summary>
+        public override void Write(Utf8JsonWriter writer, ShortTranslationBlock shortTranslationBlock, JsonSerializerOptions jsonSerializerOptions)
+        {
+            writer.WriteStartObject();
+
+            WriteProperties(writer, shortTranslationBlock, jsonSerializerOptions);
+            writer.WriteEndObject();
+        }
+
+        /// <summary>
+        /// Serializes the properties of <see cref="ShortTranslationBlock" />
+        /// </summary>
+        public void WriteProperties(Utf8JsonWriter writer, ShortTranslationBlock shortTranslationBlock, JsonSerializerOptions jsonSerializerOptions)
+        {
+        }
+    }
+}
