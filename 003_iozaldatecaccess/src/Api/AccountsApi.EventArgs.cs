@@ -1,6 +1,6 @@
 using System;
 using io.zaldatec.common.Client;
-using io.zaldatec.access.Request;
+//using io.zaldatec.access.Request;
 
 
 namespace io.zaldatec.access.Api;

@@ -14,7 +14,7 @@ using Microsoft.Extensions.Logging;
 using io.zaldatec.access.Client;
 using io.zaldatec.access.Model;
 using io.zaldatec.common.Client;
-using io.zaldatec.common.Attributes;
+//using io.zaldatec.common.Attributes;
 
 namespace io.zaldatec.access.Api
 {

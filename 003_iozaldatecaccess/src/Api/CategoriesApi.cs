@@ -15,7 +15,7 @@ using System.Web;
 using Microsoft.Extensions.Logging;
 using io.zaldatec.common.Api;
 using io.zaldatec.common.Client;
-using io.zaldatec.common.Converters;
+//using io.zaldatec.common.Converters;
 using io.zaldatec.access.Client;
 using io.zaldatec.access.Model;
 
@@ -484,7 +484,7 @@ public sealed class CategoriesApi : ICategoriesApi
                     // The whole body is read into a string while the response is still open. All
                     // later parsing works from this copy.
                     string rawContentLocalVar = await httpResponseMessageLocalVar.Content.ReadAsStringAsync(cancellationToken).ConfigureAwait(false);
-                    ICreateCategoryApiResponse apiResponseLocalVar = new CreateCategoryApiResponse(LoggerFactory.CreateLogger<CreateCategoryApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, rawContentLocalVar, "/api/v2/categories", requestedAtLocalVar, _jsonSerializerOptions);
+                    CreateCategoryApiResponse apiResponseLocalVar = new CreateCategoryApiResponse(LoggerFactory.CreateLogger<CreateCategoryApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, rawContentLocalVar, "/api/v2/categories", requestedAtLocalVar, _jsonSerializerOptions);
 
                     // Logging and the event run for every status code, including error codes and
                     // 429, because no status causes a throw here.
@@ -944,7 +944,7 @@ public sealed class CategoriesApi : ICategoriesApi
                 using (HttpResponseMessage httpResponseMessageLocalVar = await HttpClient.SendAsync(httpRequestMessageLocalVar, cancellationToken).ConfigureAwait(false))
                 {
                     string rawContentLocalVar = await httpResponseMessageLocalVar.Content.ReadAsStringAsync(cancellationToken).ConfigureAwait(false);
-                    IDeleteAllCategoriesApiResponse apiResponseLocalVar = new DeleteAllCategoriesApiResponse(LoggerFactory.CreateLogger<DeleteAllCategoriesApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, rawContentLocalVar, "/api/v2/categories", requestedAtLocalVar, _jsonSerializerOptions);
+                    DeleteAllCategoriesApiResponse apiResponseLocalVar = new DeleteAllCategoriesApiResponse(LoggerFactory.CreateLogger<DeleteAllCategoriesApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, rawContentLocalVar, "/api/v2/categories", requestedAtLocalVar, _jsonSerializerOptions);
 
                     AfterDeleteAllCategoriesDefaultImplementation(apiResponseLocalVar, xHTTPMethodOverride, xRequestId);
 
@@ -1310,7 +1310,7 @@ public sealed class CategoriesApi : ICategoriesApi
                 using (HttpResponseMessage httpResponseMessageLocalVar = await HttpClient.SendAsync(httpRequestMessageLocalVar, cancellationToken).ConfigureAwait(false))
                 {
                     string rawContentLocalVar = await httpResponseMessageLocalVar.Content.ReadAsStringAsync(cancellationToken).ConfigureAwait(false);
-                    IDeleteCategoryApiResponse apiResponseLocalVar = new DeleteCategoryApiResponse(LoggerFactory.CreateLogger<DeleteCategoryApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, rawContentLocalVar, "/api/v2/categories/{id}", requestedAtLocalVar, _jsonSerializerOptions);
+                    DeleteCategoryApiResponse apiResponseLocalVar = new DeleteCategoryApiResponse(LoggerFactory.CreateLogger<DeleteCategoryApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, rawContentLocalVar, "/api/v2/categories/{id}", requestedAtLocalVar, _jsonSerializerOptions);
 
                     AfterDeleteCategoryDefaultImplementation(apiResponseLocalVar, id, xHTTPMethodOverride, xRequestId);
 
@@ -1729,7 +1729,7 @@ public sealed class CategoriesApi : ICategoriesApi
                 using (HttpResponseMessage httpResponseMessageLocalVar = await HttpClient.SendAsync(httpRequestMessageLocalVar, cancellationToken).ConfigureAwait(false))
                 {
                     string rawContentLocalVar = await httpResponseMessageLocalVar.Content.ReadAsStringAsync(cancellationToken).ConfigureAwait(false);
-                    IEditCategoryApiResponse apiResponseLocalVar = new EditCategoryApiResponse(LoggerFactory.CreateLogger<EditCategoryApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, rawContentLocalVar, "/api/v2/categories/{id}", requestedAtLocalVar, _jsonSerializerOptions);
+                    EditCategoryApiResponse apiResponseLocalVar = new EditCategoryApiResponse(LoggerFactory.CreateLogger<EditCategoryApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, rawContentLocalVar, "/api/v2/categories/{id}", requestedAtLocalVar, _jsonSerializerOptions);
 
                     AfterEditCategoryDefaultImplementation(apiResponseLocalVar, id, editCategoryParams, xHTTPMethodOverride, xRequestId);
 
@@ -2195,7 +2195,7 @@ public sealed class CategoriesApi : ICategoriesApi
                 using (HttpResponseMessage httpResponseMessageLocalVar = await HttpClient.SendAsync(httpRequestMessageLocalVar, cancellationToken).ConfigureAwait(false))
                 {
                     string rawContentLocalVar = await httpResponseMessageLocalVar.Content.ReadAsStringAsync(cancellationToken).ConfigureAwait(false);
-                    IGetAndSearchAllCategoriesApiResponse apiResponseLocalVar = new GetAndSearchAllCategoriesApiResponse(LoggerFactory.CreateLogger<GetAndSearchAllCategoriesApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, rawContentLocalVar, "/api/v2/categories", requestedAtLocalVar, _jsonSerializerOptions);
+                    GetAndSearchAllCategoriesApiResponse apiResponseLocalVar = new GetAndSearchAllCategoriesApiResponse(LoggerFactory.CreateLogger<GetAndSearchAllCategoriesApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, rawContentLocalVar, "/api/v2/categories", requestedAtLocalVar, _jsonSerializerOptions);
 
                     AfterGetAndSearchAllCategoriesDefaultImplementation(apiResponseLocalVar, ids, search, isCustom, page, perPage, order, xRequestId);
 
@@ -2646,7 +2646,7 @@ public sealed class CategoriesApi : ICategoriesApi
                 using (HttpResponseMessage httpResponseMessageLocalVar = await HttpClient.SendAsync(httpRequestMessageLocalVar, cancellationToken).ConfigureAwait(false))
                 {
                     string rawContentLocalVar = await httpResponseMessageLocalVar.Content.ReadAsStringAsync(cancellationToken).ConfigureAwait(false);
-                    IGetCashFlowsApiResponse apiResponseLocalVar = new GetCashFlowsApiResponse(LoggerFactory.CreateLogger<GetCashFlowsApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, rawContentLocalVar, "/api/v2/categories/cashFlows", requestedAtLocalVar, _jsonSerializerOptions);
+                    GetCashFlowsApiResponse apiResponseLocalVar = new GetCashFlowsApiResponse(LoggerFactory.CreateLogger<GetCashFlowsApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, rawContentLocalVar, "/api/v2/categories/cashFlows", requestedAtLocalVar, _jsonSerializerOptions);
 
                     AfterGetCashFlowsDefaultImplementation(apiResponseLocalVar, search, counterpart, purpose, currency, accountIds, minBankBookingDate, maxBankBookingDate, minZaldatecBookingDate, maxZaldatecBookingDate, minAmount, maxAmount, direction, labelIds, categoryIds, isNew, minImportDate, maxImportDate, includeSubCashFlows, order, xRequestId);
 
@@ -3039,7 +3039,7 @@ public sealed class CategoriesApi : ICategoriesApi
                 using (HttpResponseMessage httpResponseMessageLocalVar = await HttpClient.SendAsync(httpRequestMessageLocalVar, cancellationToken).ConfigureAwait(false))
                 {
                     string rawContentLocalVar = await httpResponseMessageLocalVar.Content.ReadAsStringAsync(cancellationToken).ConfigureAwait(false);
-                    IGetCategoryApiResponse apiResponseLocalVar = new GetCategoryApiResponse(LoggerFactory.CreateLogger<GetCategoryApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, rawContentLocalVar, "/api/v2/categories/{id}", requestedAtLocalVar, _jsonSerializerOptions);
+                    GetCategoryApiResponse apiResponseLocalVar = new GetCategoryApiResponse(LoggerFactory.CreateLogger<GetCategoryApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, rawContentLocalVar, "/api/v2/categories/{id}", requestedAtLocalVar, _jsonSerializerOptions);
 
                     AfterGetCategoryDefaultImplementation(apiResponseLocalVar, id, xRequestId);
 
@@ -3439,7 +3439,7 @@ public sealed class CategoriesApi : ICategoriesApi
                 using (HttpResponseMessage httpResponseMessageLocalVar = await HttpClient.SendAsync(httpRequestMessageLocalVar, cancellationToken).ConfigureAwait(false))
                 {
                     string rawContentLocalVar = await httpResponseMessageLocalVar.Content.ReadAsStringAsync(cancellationToken).ConfigureAwait(false);
-                    ITrainCategorizationApiResponse apiResponseLocalVar = new TrainCategorizationApiResponse(LoggerFactory.CreateLogger<TrainCategorizationApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, rawContentLocalVar, "/api/v2/categories/trainCategorization", requestedAtLocalVar, _jsonSerializerOptions);
+                    TrainCategorizationApiResponse apiResponseLocalVar = new TrainCategorizationApiResponse(LoggerFactory.CreateLogger<TrainCategorizationApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, rawContentLocalVar, "/api/v2/categories/trainCategorization", requestedAtLocalVar, _jsonSerializerOptions);
 
                     AfterTrainCategorizationDefaultImplementation(apiResponseLocalVar, trainCategorizationData, xRequestId);
 

@@ -236,7 +236,7 @@ uriBuilderLocalVar.Path = "/api/v2/clientConfiguration";
                     // A Stream argument is sent as it is, without serialising it. Anything else is
                     // written as JSON with the shared serializer options, so its property names
                     // and casing follow that configuration.
-                    httpRequestMessageLocalVar.Content = (clientConfigurationParams is Stream stream)
+                    httpRequestMessageLocalVar.Content = ((object)clientConfigurationParams is Stream stream)
                         ? new StreamContent(stream)
                         : new StringContent(JsonSerializer.Serialize(clientConfigurationParams, this._jsonSerializerOptions));
 

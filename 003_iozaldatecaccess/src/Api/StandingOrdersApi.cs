@@ -178,7 +178,7 @@ public sealed class StandingOrdersApi : IStandingOrdersApi, IApi
 
                 // The body is sent as a raw stream only when the parameter object is itself a
                 // Stream. Otherwise it is serialized to JSON with the shared options.
-                httpRequestMessageLocalVar.Content = createStandingOrderParams is System.IO.Stream stream
+                httpRequestMessageLocalVar.Content = (object)createStandingOrderParams is System.IO.Stream stream
                     ? new StreamContent(stream)
                     : new StringContent(System.Text.Json.JsonSerializer.Serialize(createStandingOrderParams, _jsonSerializerOptions));
                 // This collects every token applied to this request, so the 429 branch below can
@@ -1474,7 +1474,7 @@ public sealed class StandingOrdersApi : IStandingOrdersApi, IApi
 
                 // A Stream parameter is sent as is. Anything else is serialized with the shared
                 // options.
-                httpRequestMessageLocalVar.Content = submitStandingOrderParams is System.IO.Stream stream
+                httpRequestMessageLocalVar.Content = (object)submitStandingOrderParams is System.IO.Stream stream
                     ? new StreamContent(stream)
                     : new StringContent(System.Text.Json.JsonSerializer.Serialize(submitStandingOrderParams, _jsonSerializerOptions));
                 // The tokens used for submit are tracked so a 429 rate-limits them too.

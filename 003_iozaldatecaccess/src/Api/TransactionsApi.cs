@@ -485,8 +485,8 @@ namespace io.zaldatec.access.Api
 
                     // A body that is already a Stream is sent as is; any other value is serialized
                     // to JSON with the shared serializer options.
-                    httpRequestMessageLocalVar.Content = (updateMultipleTransactionsParams as Stream) != null
-                        ? new StreamContent(updateMultipleTransactionsParams as Stream)
+                    httpRequestMessageLocalVar.Content = ((object)updateMultipleTransactionsParams as Stream) != null
+                        ? new StreamContent((object)updateMultipleTransactionsParams as Stream)
                         : new StringContent(JsonSerializer.Serialize(updateMultipleTransactionsParams, _jsonSerializerOptions));
 
                     var tokenBaseLocalVars = new List<TokenBase>();
@@ -634,8 +634,8 @@ namespace io.zaldatec.access.Api
 
                     // Same body rule as the other writes: a Stream passes through, anything else
                     // is sent as JSON.
-                    httpRequestMessageLocalVar.Content = (updateTransactionsParams as Stream) != null
-                        ? new StreamContent(updateTransactionsParams as Stream)
+                    httpRequestMessageLocalVar.Content = ((object)updateTransactionsParams as Stream) != null
+                        ? new StreamContent((object)updateTransactionsParams as Stream)
                         : new StringContent(JsonSerializer.Serialize(updateTransactionsParams, _jsonSerializerOptions));
 
                     var tokenBaseLocalVars = new List<TokenBase>();
@@ -1310,8 +1310,8 @@ namespace io.zaldatec.access.Api
                         httpRequestMessageLocalVar.Headers.Add("X-Request-Id", ClientUtils.ParameterToString(xRequestId.Value, "o"));
 
                     // Same body rule: a Stream passes through, anything else is sent as JSON.
-                    httpRequestMessageLocalVar.Content = (splitTransactionsParams as Stream) != null
-                        ? new StreamContent(splitTransactionsParams as Stream)
+                    httpRequestMessageLocalVar.Content = ((object)splitTransactionsParams as Stream) != null
+                        ? new StreamContent((object)splitTransactionsParams as Stream)
                         : new StringContent(JsonSerializer.Serialize(splitTransactionsParams, _jsonSerializerOptions));
 
                     var tokenBaseLocalVars = new List<TokenBase>();
@@ -1446,8 +1446,8 @@ namespace io.zaldatec.access.Api
                         httpRequestMessageLocalVar.Headers.Add("X-Request-Id", ClientUtils.ParameterToString(xRequestId.Value, "o"));
 
                     // Same body rule: a Stream passes through, anything else is sent as JSON.
-                    httpRequestMessageLocalVar.Content = (triggerCategorizationParams as Stream) != null
-                        ? new StreamContent(triggerCategorizationParams as Stream)
+                    httpRequestMessageLocalVar.Content = ((object)triggerCategorizationParams as Stream) != null
+                        ? new StreamContent((object)triggerCategorizationParams as Stream)
                         : new StringContent(JsonSerializer.Serialize(triggerCategorizationParams, _jsonSerializerOptions));
 
                     var tokenBaseLocalVars = new List<TokenBase>();

@@ -11,6 +11,234 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// Account
+    /// </summary>
+    [JsonConverter(typeof(AccountJsonConverter))]
+    public class Account
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="Account" /> class.
+        /// </summary>
+        /// <param name="id">id (required).</param>
+        /// <param name="importDate">importDate (required).</param>
+        /// <param name="bankConnectionId">bankConnectionId (required).</param>
+        /// <param name="accountNumber">accountNumber (required).</param>
+        /// <param name="accountType">accountType (required).</param>
+        /// <param name="isNew">isNew (required).</param>
+        /// <param name="interfaces">interfaces (required).</param>
+        /// <param name="isSeized">isSeized (required).</param>
+        /// <param name="accountName">accountName</param>
+        /// <param name="iban">iban</param>
+        /// <param name="subAccountNumber">subAccountNumber</param>
+        /// <param name="accountHolderName">accountHolderName</param>
+        /// <param name="accountHolderId">accountHolderId</param>
+        /// <param name="accountCurrency">accountCurrency</param>
+        /// <param name="balance">balance</param>
+        /// <param name="overdraft">overdraft</param>
+        /// <param name="overdraftLimit">overdraftLimit</param>
+        /// <param name="availableFunds">availableFunds</param>
+        public Account(long id, DateTime importDate, long bankConnectionId, string accountNumber, AccountType accountType, bool isNew, List<AccountInterface> interfaces, bool isSeized, Option<string?> accountName = default, Option<string?> iban = default, Option<string?> subAccountNumber = default, Option<string?> accountHolderName = default, Option<string?> accountHolderId = default, Option<string?> accountCurrency = default, Option<decimal?> balance = default, Option<decimal?> overdraft = default, Option<decimal?> overdraftLimit = default, Option<decimal?> availableFunds = default)
+        {
+            Id = id;
+            ImportDate = importDate;
+            BankConnectionId = bankConnectionId;
+            AccountNumber = accountNumber;
+            AccountType = accountType;
+            IsNew = isNew;
+            Interfaces = interfaces;
+            IsSeized = isSeized;
+            AccountNameOption = accountName;
+            IbanOption = iban;
+            SubAccountNumberOption = subAccountNumber;
+            AccountHolderNameOption = accountHolderName;
+            AccountHolderIdOption = accountHolderId;
+            AccountCurrencyOption = accountCurrency;
+            BalanceOption = balance;
+            OverdraftOption = overdraft;
+            OverdraftLimitOption = overdraftLimit;
+            AvailableFundsOption = availableFunds;
+        }
+
+        /// <summary>
+        /// Gets or sets the Id
+        /// </summary>
+        [JsonPropertyName("id")]
+        public long Id { get; set; }
+
+        /// <summary>
+        /// Gets or sets the ImportDate
+        /// </summary>
+        [JsonPropertyName("importDate")]
+        public DateTime ImportDate { get; set; }
+
+        /// <summary>
+        /// Gets or sets the BankConnectionId
+        /// </summary>
+        [JsonPropertyName("bankConnectionId")]
+        public long BankConnectionId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the AccountNumber
+        /// </summary>
+        [JsonPropertyName("accountNumber")]
+        public string AccountNumber { get; set; }
+
+        /// <summary>
+        /// Gets or sets the AccountType
+        /// </summary>
+        [JsonPropertyName("accountType")]
+        public AccountType AccountType { get; set; }
+
+        /// <summary>
+        /// Gets or sets the IsNew
+        /// </summary>
+        [JsonPropertyName("isNew")]
+        public bool IsNew { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Interfaces
+        /// </summary>
+        [JsonPropertyName("interfaces")]
+        public List<AccountInterface> Interfaces { get; set; }
+
+        /// <summary>
+        /// Gets or sets the IsSeized
+        /// </summary>
+        [JsonPropertyName("isSeized")]
+        public bool IsSeized { get; set; }
+
+        /// <summary>
+        /// Used to track the state of AccountName
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> AccountNameOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the AccountName
+        /// </summary>
+        [JsonPropertyName("accountName")]
+        public string? AccountName { get { return this.AccountNameOption; } set { this.AccountNameOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Iban
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> IbanOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Iban
+        /// </summary>
+        [JsonPropertyName("iban")]
+        public string? Iban { get { return this.IbanOption; } set { this.IbanOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of SubAccountNumber
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> SubAccountNumberOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the SubAccountNumber
+        /// </summary>
+        [JsonPropertyName("subAccountNumber")]
+        public string? SubAccountNumber { get { return this.SubAccountNumberOption; } set { this.SubAccountNumberOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of AccountHolderName
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> AccountHolderNameOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the AccountHolderName
+        /// </summary>
+        [JsonPropertyName("accountHolderName")]
+        public string? AccountHolderName { get { return this.AccountHolderNameOption; } set { this.AccountHolderNameOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of AccountHolderId
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> AccountHolderIdOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the AccountHolderId
+        /// </summary>
+        [JsonPropertyName("accountHolderId")]
+        public string? AccountHolderId { get { return this.AccountHolderIdOption; } set { this.AccountHolderIdOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of AccountCurrency
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> AccountCurrencyOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the AccountCurrency
+        /// </summary>
+        [JsonPropertyName("accountCurrency")]
+        public string? AccountCurrency { get { return this.AccountCurrencyOption; } set { this.AccountCurrencyOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Balance
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<decimal?> BalanceOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Balance
+        /// </summary>
+        [JsonPropertyName("balance")]
+        public decimal? Balance { get { return this.BalanceOption; } set { this.BalanceOption = new Option<decimal?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Overdraft
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<decimal?> OverdraftOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Overdraft
+        /// </summary>
+        [JsonPropertyName("overdraft")]
+        public decimal? Overdraft { get { return this.OverdraftOption; } set { this.OverdraftOption = new Option<decimal?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of OverdraftLimit
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<decimal?> OverdraftLimitOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the OverdraftLimit
+        /// </summary>
+        [JsonPropertyName("overdraftLimit")]
+        public decimal? OverdraftLimit { get { return this.OverdraftLimitOption; } set { this.OverdraftLimitOption = new Option<decimal?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of AvailableFunds
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<decimal?> AvailableFundsOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the AvailableFunds
+        /// </summary>
+        [JsonPropertyName("availableFunds")]
+        public decimal? AvailableFunds { get { return this.AvailableFundsOption; } set { this.AvailableFundsOption = new Option<decimal?>(value); } }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="Account"/>
     /// </summary>
     public class AccountJsonConverter : JsonConverter<Account>

@@ -5,6 +5,65 @@ using System.Text.Json.Serialization;
 
 namespace io.zaldatec.access.Model {
     /// <summary>
+    /// AccountParams
+    /// </summary>
+    [JsonConverter(typeof(AccountParamsJsonConverter))]
+    public class AccountParams
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="AccountParams" /> class.
+        /// </summary>
+        /// <param name="name">accountName</param>
+        /// <param name="type">accountType</param>
+        /// <param name="isNew">isNew</param>
+        public AccountParams(Option<string> name = default, Option<AccountType?> type = default, Option<bool?> isNew = default)
+        {
+            AccountNameOption = name;
+            AccountTypeOption = type;
+            IsNewOption = isNew;
+        }
+
+        /// <summary>
+        /// Used to track the state of AccountName
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string> AccountNameOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the AccountName
+        /// </summary>
+        [JsonPropertyName("accountName")]
+        public string? AccountName { get { return this.AccountNameOption; } set { this.AccountNameOption = new Option<string>(value); } }
+
+        /// <summary>
+        /// Used to track the state of AccountType
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<AccountType?> AccountTypeOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the AccountType
+        /// </summary>
+        [JsonPropertyName("accountType")]
+        public AccountType? AccountType { get { return this.AccountTypeOption; } set { this.AccountTypeOption = new Option<AccountType?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of IsNew
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<bool?> IsNewOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the IsNew
+        /// </summary>
+        [JsonPropertyName("isNew")]
+        public bool? IsNew { get { return this.IsNewOption; } set { this.IsNewOption = new Option<bool?>(value); } }
+    }
+
+    /// <summary>
     /// A Json Converter for type <see cref="AccountParams" />
     /// </summary>
     public class AccountParamsJsonConverter : JsonConverter<AccountParams> {

@@ -5,6 +5,28 @@ using System.Text.Json.Serialization;
 
 namespace io.zaldatec.access.Model {
     /// <summary>
+    /// AccountReference
+    /// </summary>
+    [JsonConverter(typeof(AccountReferenceJsonConverter))]
+    public class AccountReference
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="AccountReference" /> class.
+        /// </summary>
+        /// <param name="iban">iban (required).</param>
+        public AccountReference(string iban)
+        {
+            Iban = iban;
+        }
+
+        /// <summary>
+        /// Gets or sets the Iban
+        /// </summary>
+        [JsonPropertyName("iban")]
+        public string Iban { get; set; }
+    }
+
+    /// <summary>
     /// A Json Converter for type <see cref="AccountReference" />
     /// </summary>
     public class AccountReferenceJsonConverter : JsonConverter<AccountReference> {

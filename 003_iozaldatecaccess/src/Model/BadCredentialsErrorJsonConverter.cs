@@ -5,6 +5,36 @@ using System.Text.Json.Serialization;
 
 namespace io.zaldatec.access.Model {
     /// <summary>
+    /// BadCredentialsError
+    /// </summary>
+    [JsonConverter(typeof(BadCredentialsErrorJsonConverter))]
+    public class BadCredentialsError
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="BadCredentialsError" /> class.
+        /// </summary>
+        /// <param name="error">error (required).</param>
+        /// <param name="errorDescription">error_description (required).</param>
+        public BadCredentialsError(string error, string errorDescription)
+        {
+            Error = error;
+            ErrorDescription = errorDescription;
+        }
+
+        /// <summary>
+        /// Gets or sets the Error
+        /// </summary>
+        [JsonPropertyName("error")]
+        public string Error { get; set; }
+
+        /// <summary>
+        /// Gets or sets the ErrorDescription
+        /// </summary>
+        [JsonPropertyName("error_description")]
+        public string ErrorDescription { get; set; }
+    }
+
+    /// <summary>
     /// A Json Converter for type <see cref="BadCredentialsError" />
     /// </summary>
     public class BadCredentialsErrorJsonConverter : JsonConverter<BadCredentialsError> {

@@ -6,10 +6,170 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
-using OpenAPIDateConverter = io.zaldatec.common.Client.OpenAPIDateConverter;
+//using OpenAPIDateConverter = io.zaldatec.common.Client.OpenAPIDateConverter;
 
 namespace io.zaldatec.access.Model 
 {
+    /// <summary>
+    /// Bank
+    /// </summary>
+    [JsonConverter(typeof(BankJsonConverter))]
+    public class Bank
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="Bank" /> class.
+        /// </summary>
+        /// <param name="id">id (required).</param>
+        /// <param name="name">name (required).</param>
+        /// <param name="blz">blz (required).</param>
+        /// <param name="isTestBank">isTestBank (required).</param>
+        /// <param name="popularity">popularity (required).</param>
+        /// <param name="interfaces">interfaces (required).</param>
+        /// <param name="isBeta">isBeta (required).</param>
+        /// <param name="bic">bic</param>
+        /// <param name="location">location</param>
+        /// <param name="city">city</param>
+        /// <param name="bankGroup">bankGroup</param>
+        /// <param name="logo">logo</param>
+        /// <param name="icon">icon</param>
+        public Bank(long id, string name, string blz, bool isTestBank, int popularity, List<BankInterface> interfaces, bool isBeta, Option<string?> bic = default, Option<string?> location = default, Option<string?> city = default, Option<BankGroup?> bankGroup = default, Option<BankImage?> logo = default, Option<BankImage?> icon = default)
+        {
+            Id = id;
+            Name = name;
+            Blz = blz;
+            IsTestBank = isTestBank;
+            Popularity = popularity;
+            Interfaces = interfaces;
+            IsBeta = isBeta;
+            BicOption = bic;
+            LocationOption = location;
+            CityOption = city;
+            BankGroupOption = bankGroup;
+            LogoOption = logo;
+            IconOption = icon;
+        }
+
+        /// <summary>
+        /// Gets or sets the Id
+        /// </summary>
+        [JsonPropertyName("id")]
+        public long Id { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Name
+        /// </summary>
+        [JsonPropertyName("name")]
+        public string Name { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Blz
+        /// </summary>
+        [JsonPropertyName("blz")]
+        public string Blz { get; set; }
+
+        /// <summary>
+        /// Gets or sets the IsTestBank
+        /// </summary>
+        [JsonPropertyName("isTestBank")]
+        public bool IsTestBank { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Popularity
+        /// </summary>
+        [JsonPropertyName("popularity")]
+        public int Popularity { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Interfaces
+        /// </summary>
+        [JsonPropertyName("interfaces")]
+        public List<BankInterface> Interfaces { get; set; }
+
+        /// <summary>
+        /// Gets or sets the IsBeta
+        /// </summary>
+        [JsonPropertyName("isBeta")]
+        public bool IsBeta { get; set; }
+
+        /// <summary>
+        /// Used to track the state of Bic
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> BicOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Bic
+        /// </summary>
+        [JsonPropertyName("bic")]
+        public string? Bic { get { return this.BicOption; } set { this.BicOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Location
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> LocationOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Location
+        /// </summary>
+        [JsonPropertyName("location")]
+        public string? Location { get { return this.LocationOption; } set { this.LocationOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of City
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> CityOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the City
+        /// </summary>
+        [JsonPropertyName("city")]
+        public string? City { get { return this.CityOption; } set { this.CityOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of BankGroup
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<BankGroup?> BankGroupOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the BankGroup
+        /// </summary>
+        [JsonPropertyName("bankGroup")]
+        public BankGroup? BankGroup { get { return this.BankGroupOption; } set { this.BankGroupOption = new Option<BankGroup?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Logo
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<BankImage?> LogoOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Logo
+        /// </summary>
+        [JsonPropertyName("logo")]
+        public BankImage? Logo { get { return this.LogoOption; } set { this.LogoOption = new Option<BankImage?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Icon
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<BankImage?> IconOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Icon
+        /// </summary>
+        [JsonPropertyName("icon")]
+        public BankImage? Icon { get { return this.IconOption; } set { this.IconOption = new Option<BankImage?>(value); } }
+    }
+
     /// <summary>
     /// A JsonConverter for type Bank
     /// </summary>

@@ -6,10 +6,146 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
-using OpenAPIDateConverter = io.zaldatec.common.Client.OpenAPIDateConverter;
+//using OpenAPIDateConverter = io.zaldatec.common.Client.OpenAPIDateConverter;
 
 namespace io.zaldatec.access.Model 
 {
+    /// <summary>
+    /// BankConnection
+    /// </summary>
+    [JsonConverter(typeof(BankConnectionJsonConverter))]
+    public class BankConnection
+    {
+        /// <summary>
+        /// Defines UpdateStatus. No wire value of it appears in the code; READY is the one state
+        /// a caller needs: a connection that is not being updated.
+        /// </summary>
+        public enum UpdateStatusEnum
+        {
+            /// <summary>
+            /// Enum READY for value: READY
+            /// </summary>
+            READY = 1
+        }
+
+        /// <summary>
+        /// Returns an UpdateStatusEnum, or null if the value is unknown
+        /// </summary>
+        /// <param name="value">The json value to convert.</param>
+        public static UpdateStatusEnum? UpdateStatusEnumFromStringOrDefault(string value)
+        {
+            if (value.Equals("READY"))
+                return UpdateStatusEnum.READY;
+
+            return null;
+        }
+
+        /// <summary>
+        /// Converts the UpdateStatusEnum to the json value
+        /// </summary>
+        /// <param name="value">The value to convert.</param>
+        public static string UpdateStatusEnumToJsonValue(UpdateStatusEnum value)
+        {
+            if (value == UpdateStatusEnum.READY)
+                return "READY";
+
+            throw new NotImplementedException($"Value could not be handled: '{value}'");
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="BankConnection" /> class.
+        /// </summary>
+        /// <param name="id">id (required).</param>
+        /// <param name="importDate">importDate (required).</param>
+        /// <param name="updateStatus">updateStatus (required).</param>
+        /// <param name="categorizationStatus">categorizationStatus (required).</param>
+        /// <param name="interfaces">interfaces (required).</param>
+        /// <param name="accountIds">accountIds (required).</param>
+        /// <param name="bank">bank (required).</param>
+        /// <param name="name">name</param>
+        /// <param name="owners">owners</param>
+        public BankConnection(long id, DateTime importDate, BankConnection.UpdateStatusEnum updateStatus, CategorizationStatus categorizationStatus, List<BankConnectionInterface> interfaces, List<long> accountIds, Bank bank, Option<string?> name = default, Option<List<BankConnectionOwner>?> owners = default)
+        {
+            Id = id;
+            ImportDate = importDate;
+            UpdateStatus = updateStatus;
+            CategorizationStatus = categorizationStatus;
+            Interfaces = interfaces;
+            AccountIds = accountIds;
+            Bank = bank;
+            NameOption = name;
+            OwnersOption = owners;
+        }
+
+        /// <summary>
+        /// Gets or sets the Id
+        /// </summary>
+        [JsonPropertyName("id")]
+        public long Id { get; set; }
+
+        /// <summary>
+        /// Gets or sets the ImportDate
+        /// </summary>
+        [JsonPropertyName("importDate")]
+        public DateTime ImportDate { get; set; }
+
+        /// <summary>
+        /// Gets or sets the UpdateStatus
+        /// </summary>
+        [JsonPropertyName("updateStatus")]
+        public BankConnection.UpdateStatusEnum UpdateStatus { get; set; }
+
+        /// <summary>
+        /// Gets or sets the CategorizationStatus
+        /// </summary>
+        [JsonPropertyName("categorizationStatus")]
+        public CategorizationStatus CategorizationStatus { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Interfaces
+        /// </summary>
+        [JsonPropertyName("interfaces")]
+        public List<BankConnectionInterface> Interfaces { get; set; }
+
+        /// <summary>
+        /// Gets or sets the AccountIds
+        /// </summary>
+        [JsonPropertyName("accountIds")]
+        public List<long> AccountIds { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Bank
+        /// </summary>
+        [JsonPropertyName("bank")]
+        public Bank Bank { get; set; }
+
+        /// <summary>
+        /// Used to track the state of Name
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> NameOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Name
+        /// </summary>
+        [JsonPropertyName("name")]
+        public string? Name { get { return this.NameOption; } set { this.NameOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Owners
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<List<BankConnectionOwner>?> OwnersOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Owners
+        /// </summary>
+        [JsonPropertyName("owners")]
+        public List<BankConnectionOwner>? Owners { get { return this.OwnersOption; } set { this.OwnersOption = new Option<List<BankConnectionOwner>?>(value); } }
+    }
+
     /// <summary>
     /// A JsonConverter for type BankConnection
     /// </summary>

@@ -9,6 +9,120 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// BankConnectionInterface
+    /// </summary>
+    [JsonConverter(typeof(BankConnectionInterfaceJsonConverter))]
+    public class BankConnectionInterface
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="BankConnectionInterface" /> class.
+        /// </summary>
+        /// <param name="bankingInterface">bankingInterface (required).</param>
+        /// <param name="loginCredentials">loginCredentials (required).</param>
+        /// <param name="twoStepProcedures">twoStepProcedures (required).</param>
+        /// <param name="userActionRequired">userActionRequired (required).</param>
+        /// <param name="maxDaysForDownload">maxDaysForDownload (required).</param>
+        /// <param name="defaultTwoStepProcedureId">defaultTwoStepProcedureId</param>
+        /// <param name="aisConsent">aisConsent</param>
+        /// <param name="lastManualUpdate">lastManualUpdate</param>
+        /// <param name="lastAutoUpdate">lastAutoUpdate</param>
+        public BankConnectionInterface(BankingInterface bankingInterface, List<LoginCredentialResource> loginCredentials, List<TwoStepProcedure> twoStepProcedures, bool userActionRequired, int maxDaysForDownload, Option<string?> defaultTwoStepProcedureId = default, Option<BankConsent?> aisConsent = default, Option<UpdateResult?> lastManualUpdate = default, Option<UpdateResult?> lastAutoUpdate = default)
+        {
+            BankingInterface = bankingInterface;
+            LoginCredentials = loginCredentials;
+            TwoStepProcedures = twoStepProcedures;
+            UserActionRequired = userActionRequired;
+            MaxDaysForDownload = maxDaysForDownload;
+            DefaultTwoStepProcedureIdOption = defaultTwoStepProcedureId;
+            AisConsentOption = aisConsent;
+            LastManualUpdateOption = lastManualUpdate;
+            LastAutoUpdateOption = lastAutoUpdate;
+        }
+
+        /// <summary>
+        /// Gets or sets the BankingInterface
+        /// </summary>
+        [JsonPropertyName("bankingInterface")]
+        public BankingInterface BankingInterface { get; set; }
+
+        /// <summary>
+        /// Gets or sets the LoginCredentials
+        /// </summary>
+        [JsonPropertyName("loginCredentials")]
+        public List<LoginCredentialResource> LoginCredentials { get; set; }
+
+        /// <summary>
+        /// Gets or sets the TwoStepProcedures
+        /// </summary>
+        [JsonPropertyName("twoStepProcedures")]
+        public List<TwoStepProcedure> TwoStepProcedures { get; set; }
+
+        /// <summary>
+        /// Gets or sets the UserActionRequired
+        /// </summary>
+        [JsonPropertyName("userActionRequired")]
+        public bool UserActionRequired { get; set; }
+
+        /// <summary>
+        /// Gets or sets the MaxDaysForDownload
+        /// </summary>
+        [JsonPropertyName("maxDaysForDownload")]
+        public int MaxDaysForDownload { get; set; }
+
+        /// <summary>
+        /// Used to track the state of DefaultTwoStepProcedureId
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> DefaultTwoStepProcedureIdOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the DefaultTwoStepProcedureId
+        /// </summary>
+        [JsonPropertyName("defaultTwoStepProcedureId")]
+        public string? DefaultTwoStepProcedureId { get { return this.DefaultTwoStepProcedureIdOption; } set { this.DefaultTwoStepProcedureIdOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of AisConsent
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<BankConsent?> AisConsentOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the AisConsent
+        /// </summary>
+        [JsonPropertyName("aisConsent")]
+        public BankConsent? AisConsent { get { return this.AisConsentOption; } set { this.AisConsentOption = new Option<BankConsent?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of LastManualUpdate
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<UpdateResult?> LastManualUpdateOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the LastManualUpdate
+        /// </summary>
+        [JsonPropertyName("lastManualUpdate")]
+        public UpdateResult? LastManualUpdate { get { return this.LastManualUpdateOption; } set { this.LastManualUpdateOption = new Option<UpdateResult?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of LastAutoUpdate
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<UpdateResult?> LastAutoUpdateOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the LastAutoUpdate
+        /// </summary>
+        [JsonPropertyName("lastAutoUpdate")]
+        public UpdateResult? LastAutoUpdate { get { return this.LastAutoUpdateOption; } set { this.LastAutoUpdateOption = new Option<UpdateResult?>(value); } }
+    }
+
+    /// <summary>
     /// A JsonConverter for type BankConnectionInterface
     /// </summary>
     public class BankConnectionInterfaceJsonConverter : JsonConverter<BankConnectionInterface>

@@ -8,6 +8,167 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model;
 
 /// <summary>
+/// BankInterface
+/// </summary>
+[JsonConverter(typeof(BankInterfaceJsonConverter))]
+public class BankInterface
+{
+    /// <summary>
+    /// Initializes a new instance of the <see cref="BankInterface" /> class.
+    /// </summary>
+    /// <param name="bankingInterface">bankingInterface (required).</param>
+    /// <param name="loginCredentials">loginCredentials (required).</param>
+    /// <param name="properties">properties (required).</param>
+    /// <param name="health">health (required).</param>
+    /// <param name="isAisSupported">isAisSupported (required).</param>
+    /// <param name="isPisSupported">isPisSupported (required).</param>
+    /// <param name="aisCapabilities">aisCapabilities (required).</param>
+    /// <param name="paymentCapabilities">paymentCapabilities (required).</param>
+    /// <param name="aisAccountTypes">aisAccountTypes (required).</param>
+    /// <param name="tppAuthenticationGroup">tppAuthenticationGroup</param>
+    /// <param name="loginHint">loginHint</param>
+    /// <param name="lastCommunicationAttempt">lastCommunicationAttempt</param>
+    /// <param name="lastSuccessfulCommunication">lastSuccessfulCommunication</param>
+    /// <param name="paymentConstraints">paymentConstraints</param>
+    public BankInterface(BankingInterface bankingInterface, List<BankInterfaceLoginField> loginCredentials, List<BankInterfaceProperty> properties, int health, bool isAisSupported, bool isPisSupported, BankInterfaceAisCapabilities aisCapabilities, BankInterfacePaymentCapabilities paymentCapabilities, List<AccountType> aisAccountTypes, Option<TppAuthenticationGroup?> tppAuthenticationGroup = default, Option<string?> loginHint = default, Option<DateTime?> lastCommunicationAttempt = default, Option<DateTime?> lastSuccessfulCommunication = default, Option<BankInterfacePaymentConstraints?> paymentConstraints = default)
+    {
+        BankingInterface = bankingInterface;
+        LoginCredentials = loginCredentials;
+        Properties = properties;
+        Health = health;
+        IsAisSupported = isAisSupported;
+        IsPisSupported = isPisSupported;
+        AisCapabilities = aisCapabilities;
+        PaymentCapabilities = paymentCapabilities;
+        AisAccountTypes = aisAccountTypes;
+        TppAuthenticationGroupOption = tppAuthenticationGroup;
+        LoginHintOption = loginHint;
+        LastCommunicationAttemptOption = lastCommunicationAttempt;
+        LastSuccessfulCommunicationOption = lastSuccessfulCommunication;
+        PaymentConstraintsOption = paymentConstraints;
+    }
+
+    /// <summary>
+    /// Gets or sets the BankingInterface
+    /// </summary>
+    [JsonPropertyName("bankingInterface")]
+    public BankingInterface BankingInterface { get; set; }
+
+    /// <summary>
+    /// Gets or sets the LoginCredentials
+    /// </summary>
+    [JsonPropertyName("loginCredentials")]
+    public List<BankInterfaceLoginField> LoginCredentials { get; set; }
+
+    /// <summary>
+    /// Gets or sets the Properties
+    /// </summary>
+    [JsonPropertyName("properties")]
+    public List<BankInterfaceProperty> Properties { get; set; }
+
+    /// <summary>
+    /// Gets or sets the Health
+    /// </summary>
+    [JsonPropertyName("health")]
+    public int Health { get; set; }
+
+    /// <summary>
+    /// Gets or sets the IsAisSupported
+    /// </summary>
+    [JsonPropertyName("isAisSupported")]
+    public bool IsAisSupported { get; set; }
+
+    /// <summary>
+    /// Gets or sets the IsPisSupported
+    /// </summary>
+    [JsonPropertyName("isPisSupported")]
+    public bool IsPisSupported { get; set; }
+
+    /// <summary>
+    /// Gets or sets the AisCapabilities
+    /// </summary>
+    [JsonPropertyName("aisCapabilities")]
+    public BankInterfaceAisCapabilities AisCapabilities { get; set; }
+
+    /// <summary>
+    /// Gets or sets the PaymentCapabilities
+    /// </summary>
+    [JsonPropertyName("paymentCapabilities")]
+    public BankInterfacePaymentCapabilities PaymentCapabilities { get; set; }
+
+    /// <summary>
+    /// Gets or sets the AisAccountTypes
+    /// </summary>
+    [JsonPropertyName("aisAccountTypes")]
+    public List<AccountType> AisAccountTypes { get; set; }
+
+    /// <summary>
+    /// Used to track the state of TppAuthenticationGroup
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<TppAuthenticationGroup?> TppAuthenticationGroupOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the TppAuthenticationGroup
+    /// </summary>
+    [JsonPropertyName("tppAuthenticationGroup")]
+    public TppAuthenticationGroup? TppAuthenticationGroup { get { return this.TppAuthenticationGroupOption; } set { this.TppAuthenticationGroupOption = new Option<TppAuthenticationGroup?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of LoginHint
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string?> LoginHintOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the LoginHint
+    /// </summary>
+    [JsonPropertyName("loginHint")]
+    public string? LoginHint { get { return this.LoginHintOption; } set { this.LoginHintOption = new Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of LastCommunicationAttempt
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<DateTime?> LastCommunicationAttemptOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the LastCommunicationAttempt
+    /// </summary>
+    [JsonPropertyName("lastCommunicationAttempt")]
+    public DateTime? LastCommunicationAttempt { get { return this.LastCommunicationAttemptOption; } set { this.LastCommunicationAttemptOption = new Option<DateTime?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of LastSuccessfulCommunication
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<DateTime?> LastSuccessfulCommunicationOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the LastSuccessfulCommunication
+    /// </summary>
+    [JsonPropertyName("lastSuccessfulCommunication")]
+    public DateTime? LastSuccessfulCommunication { get { return this.LastSuccessfulCommunicationOption; } set { this.LastSuccessfulCommunicationOption = new Option<DateTime?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of PaymentConstraints
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<BankInterfacePaymentConstraints?> PaymentConstraintsOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the PaymentConstraints
+    /// </summary>
+    [JsonPropertyName("paymentConstraints")]
+    public BankInterfacePaymentConstraints? PaymentConstraints { get { return this.PaymentConstraintsOption; } set { this.PaymentConstraintsOption = new Option<BankInterfacePaymentConstraints?>(value); } }
+}
+
+/// <summary>
 /// A Json Converter for type <see cref="BankInterface" />
 /// </summary>
 public class BankInterfaceJsonConverter : JsonConverter<BankInterface>

@@ -7,6 +7,52 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model;
 
 /// <summary>
+/// BankInterfaceLoginField
+/// </summary>
+[JsonConverter(typeof(BankInterfaceLoginFieldJsonConverter))]
+public class BankInterfaceLoginField
+{
+    /// <summary>
+    /// Initializes a new instance of the <see cref="BankInterfaceLoginField" /> class.
+    /// </summary>
+    /// <param name="label">label (required).</param>
+    /// <param name="isSecret">isSecret (required).</param>
+    /// <param name="isVolatile">isVolatile (required).</param>
+    /// <param name="isMandatory">isMandatory (required).</param>
+    public BankInterfaceLoginField(string label, bool isSecret, bool isVolatile, bool isMandatory)
+    {
+        Label = label;
+        IsSecret = isSecret;
+        IsVolatile = isVolatile;
+        IsMandatory = isMandatory;
+    }
+
+    /// <summary>
+    /// Gets or sets the Label
+    /// </summary>
+    [JsonPropertyName("label")]
+    public string Label { get; set; }
+
+    /// <summary>
+    /// Gets or sets the IsSecret
+    /// </summary>
+    [JsonPropertyName("isSecret")]
+    public bool IsSecret { get; set; }
+
+    /// <summary>
+    /// Gets or sets the IsVolatile
+    /// </summary>
+    [JsonPropertyName("isVolatile")]
+    public bool IsVolatile { get; set; }
+
+    /// <summary>
+    /// Gets or sets the IsMandatory
+    /// </summary>
+    [JsonPropertyName("isMandatory")]
+    public bool IsMandatory { get; set; }
+}
+
+/// <summary>
 /// A Json Converter for type <see cref="BankInterfaceLoginField" />
 /// </summary>
 public class BankInterfaceLoginFieldJsonConverter : JsonConverter<BankInterfaceLoginField>

@@ -6,6 +6,83 @@ using System.Text.Json.Serialization;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// CashFlow
+    /// </summary>
+    [JsonConverter(typeof(CashFlowJsonConverter))]
+    public class CashFlow
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="CashFlow" /> class.
+        /// </summary>
+        /// <param name="income">income (required).</param>
+        /// <param name="spending">spending (required).</param>
+        /// <param name="balance">balance (required).</param>
+        /// <param name="countIncomeTransactions">countIncomeTransactions (required).</param>
+        /// <param name="countSpendingTransactions">countSpendingTransactions (required).</param>
+        /// <param name="countAllTransactions">countAllTransactions (required).</param>
+        /// <param name="category">category</param>
+        public CashFlow(decimal income, decimal spending, decimal balance, int countIncomeTransactions, int countSpendingTransactions, int countAllTransactions, Option<Category?> category = default)
+        {
+            Income = income;
+            Spending = spending;
+            Balance = balance;
+            CountIncomeTransactions = countIncomeTransactions;
+            CountSpendingTransactions = countSpendingTransactions;
+            CountAllTransactions = countAllTransactions;
+            CategoryOption = category;
+        }
+
+        /// <summary>
+        /// Gets or sets the Income
+        /// </summary>
+        [JsonPropertyName("income")]
+        public decimal Income { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Spending
+        /// </summary>
+        [JsonPropertyName("spending")]
+        public decimal Spending { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Balance
+        /// </summary>
+        [JsonPropertyName("balance")]
+        public decimal Balance { get; set; }
+
+        /// <summary>
+        /// Gets or sets the CountIncomeTransactions
+        /// </summary>
+        [JsonPropertyName("countIncomeTransactions")]
+        public int CountIncomeTransactions { get; set; }
+
+        /// <summary>
+        /// Gets or sets the CountSpendingTransactions
+        /// </summary>
+        [JsonPropertyName("countSpendingTransactions")]
+        public int CountSpendingTransactions { get; set; }
+
+        /// <summary>
+        /// Gets or sets the CountAllTransactions
+        /// </summary>
+        [JsonPropertyName("countAllTransactions")]
+        public int CountAllTransactions { get; set; }
+
+        /// <summary>
+        /// Used to track the state of Category
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<Category?> CategoryOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Category
+        /// </summary>
+        [JsonPropertyName("category")]
+        public Category? Category { get { return this.CategoryOption; } set { this.CategoryOption = new Option<Category?>(value); } }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="CashFlow" />
     /// </summary>
     public class CashFlowJsonConverter : JsonConverter<CashFlow>

@@ -6,6 +6,52 @@ using System.Text.Json.Serialization;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// CashFlowList
+    /// </summary>
+    [JsonConverter(typeof(CashFlowListJsonConverter))]
+    public class CashFlowList
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="CashFlowList" /> class.
+        /// </summary>
+        /// <param name="cashFlows">cashFlows (required).</param>
+        /// <param name="totalIncome">totalIncome (required).</param>
+        /// <param name="totalSpending">totalSpending (required).</param>
+        /// <param name="totalBalance">totalBalance (required).</param>
+        public CashFlowList(List<CashFlow> cashFlows, decimal totalIncome, decimal totalSpending, decimal totalBalance)
+        {
+            CashFlows = cashFlows;
+            TotalIncome = totalIncome;
+            TotalSpending = totalSpending;
+            TotalBalance = totalBalance;
+        }
+
+        /// <summary>
+        /// Gets or sets the CashFlows
+        /// </summary>
+        [JsonPropertyName("cashFlows")]
+        public List<CashFlow> CashFlows { get; set; }
+
+        /// <summary>
+        /// Gets or sets the TotalIncome
+        /// </summary>
+        [JsonPropertyName("totalIncome")]
+        public decimal TotalIncome { get; set; }
+
+        /// <summary>
+        /// Gets or sets the TotalSpending
+        /// </summary>
+        [JsonPropertyName("totalSpending")]
+        public decimal TotalSpending { get; set; }
+
+        /// <summary>
+        /// Gets or sets the TotalBalance
+        /// </summary>
+        [JsonPropertyName("totalBalance")]
+        public decimal TotalBalance { get; set; }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="CashFlowList" />
     /// </summary>
     public class CashFlowListJsonConverter : JsonConverter<CashFlowList>

@@ -6,6 +6,43 @@ using System.Text.Json.Serialization;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// CategorizationCheckResult
+    /// </summary>
+    [JsonConverter(typeof(CategorizationCheckResultJsonConverter))]
+    public class CategorizationCheckResult
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="CategorizationCheckResult" /> class.
+        /// </summary>
+        /// <param name="transactionId">transactionId (required).</param>
+        /// <param name="category">category</param>
+        public CategorizationCheckResult(string transactionId, Option<Category?> category = default)
+        {
+            TransactionId = transactionId;
+            CategoryOption = category;
+        }
+
+        /// <summary>
+        /// Gets or sets the TransactionId
+        /// </summary>
+        [JsonPropertyName("transactionId")]
+        public string TransactionId { get; set; }
+
+        /// <summary>
+        /// Used to track the state of Category
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<Category?> CategoryOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Category
+        /// </summary>
+        [JsonPropertyName("category")]
+        public Category? Category { get { return this.CategoryOption; } set { this.CategoryOption = new Option<Category?>(value); } }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="CategorizationCheckResult" />
     /// </summary>
     public class CategorizationCheckResultJsonConverter : JsonConverter<CategorizationCheckResult>

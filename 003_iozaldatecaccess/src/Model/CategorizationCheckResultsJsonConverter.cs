@@ -6,6 +6,28 @@ using System.Text.Json.Serialization;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// CategorizationCheckResults
+    /// </summary>
+    [JsonConverter(typeof(CategorizationCheckResultsJsonConverter))]
+    public class CategorizationCheckResults
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="CategorizationCheckResults" /> class.
+        /// </summary>
+        /// <param name="categorizationCheckResult">categorizationCheckResult (required).</param>
+        public CategorizationCheckResults(List<CategorizationCheckResult> categorizationCheckResult)
+        {
+            CategorizationCheckResult = categorizationCheckResult;
+        }
+
+        /// <summary>
+        /// Gets or sets the CategorizationCheckResult
+        /// </summary>
+        [JsonPropertyName("categorizationCheckResult")]
+        public List<CategorizationCheckResult> CategorizationCheckResult { get; set; }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="CategorizationCheckResults" />
     /// </summary>
     public class CategorizationCheckResultsJsonConverter : JsonConverter<CategorizationCheckResults>

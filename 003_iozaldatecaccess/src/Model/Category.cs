@@ -8,7 +8,7 @@ using System.Text;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using io.zaldatec.common.Client;
-using FileParameter = io.zaldatec.common.Client.FileParameter;
+//using FileParameter = io.zaldatec.common.Client.FileParameter;
 
 namespace io.zaldatec.access.Model
 {

@@ -3,12 +3,50 @@ using System.Text;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.ComponentModel.DataAnnotations;
-using FileParameter = io.zaldatec.common.Client.FileParameter;
-using OpenAPIDateConverter = io.zaldatec.common.Client.OpenAPIDateConverter;
+//using FileParameter = io.zaldatec.common.Client.FileParameter;
+//using OpenAPIDateConverter = io.zaldatec.common.Client.OpenAPIDateConverter;
 using io.zaldatec.common.Client;
 
 namespace io.zaldatec.access.Model
 {
+    /// <summary>
+    /// ChangeClientCredentialsParams
+    /// </summary>
+    [JsonConverter(typeof(ChangeClientCredentialsParamsJsonConverter))]
+    public class ChangeClientCredentialsParams
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ChangeClientCredentialsParams" /> class.
+        /// </summary>
+        /// <param name="clientId">clientId (required).</param>
+        /// <param name="oldClientSecret">oldClientSecret (required).</param>
+        /// <param name="newClientSecret">newClientSecret (required).</param>
+        public ChangeClientCredentialsParams(string clientId, string oldClientSecret, string newClientSecret)
+        {
+            ClientId = clientId;
+            OldClientSecret = oldClientSecret;
+            NewClientSecret = newClientSecret;
+        }
+
+        /// <summary>
+        /// Gets or sets the ClientId
+        /// </summary>
+        [JsonPropertyName("clientId")]
+        public string ClientId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the OldClientSecret
+        /// </summary>
+        [JsonPropertyName("oldClientSecret")]
+        public string OldClientSecret { get; set; }
+
+        /// <summary>
+        /// Gets or sets the NewClientSecret
+        /// </summary>
+        [JsonPropertyName("newClientSecret")]
+        public string NewClientSecret { get; set; }
+    }
+
     /// <summary>
     /// Change user credentials request data.
     /// </summary>

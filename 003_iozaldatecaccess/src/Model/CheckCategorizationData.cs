@@ -5,8 +5,8 @@ using System.Text;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.ComponentModel.DataAnnotations;
-using FileParameter = io.zaldatec.common.Client.FileParameter;
-using OpenAPIDateConverter = io.zaldatec.common.Client.OpenAPIDateConverter;
+//using FileParameter = io.zaldatec.common.Client.FileParameter;
+//using OpenAPIDateConverter = io.zaldatec.common.Client.OpenAPIDateConverter;
 using io.zaldatec.common.Client;
 
 namespace io.zaldatec.access.Model

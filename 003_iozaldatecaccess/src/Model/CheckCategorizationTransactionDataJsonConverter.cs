@@ -7,6 +7,164 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// CheckCategorizationTransactionData
+    /// </summary>
+    [JsonConverter(typeof(CheckCategorizationTransactionDataJsonConverter))]
+    public class CheckCategorizationTransactionData
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="CheckCategorizationTransactionData" /> class.
+        /// </summary>
+        /// <param name="transactionId">transactionId (required).</param>
+        /// <param name="accountTypeId">accountTypeId (required).</param>
+        /// <param name="amount">amount (required).</param>
+        /// <param name="purposeOption">purpose</param>
+        /// <param name="counterpartOption">counterpart</param>
+        /// <param name="counterpartIbanOption">counterpartIban</param>
+        /// <param name="counterpartAccountNumberOption">counterpartAccountNumber</param>
+        /// <param name="counterpartBlzOption">counterpartBlz</param>
+        /// <param name="counterpartBicOption">counterpartBic</param>
+        /// <param name="mcCodeOption">mcCode</param>
+        /// <param name="typeCodeZkaOption">typeCodeZka</param>
+        public CheckCategorizationTransactionData(string transactionId, long accountTypeId, decimal amount, Option<string?> purposeOption = default, Option<string?> counterpartOption = default, Option<string?> counterpartIbanOption = default, Option<string?> counterpartAccountNumberOption = default, Option<string?> counterpartBlzOption = default, Option<string?> counterpartBicOption = default, Option<string?> mcCodeOption = default, Option<string?> typeCodeZkaOption = default)
+        {
+            TransactionId = transactionId;
+            AccountTypeId = accountTypeId;
+            Amount = amount;
+            PurposeOption = purposeOption;
+            CounterpartOption = counterpartOption;
+            CounterpartIbanOption = counterpartIbanOption;
+            CounterpartAccountNumberOption = counterpartAccountNumberOption;
+            CounterpartBlzOption = counterpartBlzOption;
+            CounterpartBicOption = counterpartBicOption;
+            McCodeOption = mcCodeOption;
+            TypeCodeZkaOption = typeCodeZkaOption;
+        }
+
+        /// <summary>
+        /// Gets or sets the TransactionId
+        /// </summary>
+        [JsonPropertyName("transactionId")]
+        public string TransactionId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the AccountTypeId
+        /// </summary>
+        [JsonPropertyName("accountTypeId")]
+        public long AccountTypeId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Amount
+        /// </summary>
+        [JsonPropertyName("amount")]
+        public decimal Amount { get; set; }
+
+        /// <summary>
+        /// Used to track the state of Purpose
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> PurposeOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Purpose
+        /// </summary>
+        [JsonPropertyName("purpose")]
+        public string? Purpose { get { return this.PurposeOption; } set { this.PurposeOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Counterpart
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> CounterpartOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Counterpart
+        /// </summary>
+        [JsonPropertyName("counterpart")]
+        public string? Counterpart { get { return this.CounterpartOption; } set { this.CounterpartOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CounterpartIban
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> CounterpartIbanOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartIban
+        /// </summary>
+        [JsonPropertyName("counterpartIban")]
+        public string? CounterpartIban { get { return this.CounterpartIbanOption; } set { this.CounterpartIbanOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CounterpartAccountNumber
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> CounterpartAccountNumberOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartAccountNumber
+        /// </summary>
+        [JsonPropertyName("counterpartAccountNumber")]
+        public string? CounterpartAccountNumber { get { return this.CounterpartAccountNumberOption; } set { this.CounterpartAccountNumberOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CounterpartBlz
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> CounterpartBlzOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartBlz
+        /// </summary>
+        [JsonPropertyName("counterpartBlz")]
+        public string? CounterpartBlz { get { return this.CounterpartBlzOption; } set { this.CounterpartBlzOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CounterpartBic
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> CounterpartBicOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartBic
+        /// </summary>
+        [JsonPropertyName("counterpartBic")]
+        public string? CounterpartBic { get { return this.CounterpartBicOption; } set { this.CounterpartBicOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of McCode
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> McCodeOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the McCode
+        /// </summary>
+        [JsonPropertyName("mcCode")]
+        public string? McCode { get { return this.McCodeOption; } set { this.McCodeOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of TypeCodeZka
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> TypeCodeZkaOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the TypeCodeZka
+        /// </summary>
+        [JsonPropertyName("typeCodeZka")]
+        public string? TypeCodeZka { get { return this.TypeCodeZkaOption; } set { this.TypeCodeZkaOption = new Option<string?>(value); } }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="CheckCategorizationTransactionData" />
     /// </summary>
     public class CheckCategorizationTransactionDataJsonConverter : JsonConverter<CheckCategorizationTransactionData>

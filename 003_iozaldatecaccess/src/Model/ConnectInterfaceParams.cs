@@ -9,8 +9,8 @@ using System.ComponentModel.DataAnnotations;
 using io.zaldatec.common;
 using io.zaldatec.common.Model;
 using io.zaldatec.common.Client;
-using FileParameter = io.zaldatec.common.Client.FileParameter;
-using OpenAPIDateConverter = io.zaldatec.common.Client.OpenAPIDateConverter;
+//using FileParameter = io.zaldatec.common.Client.FileParameter;
+//using OpenAPIDateConverter = io.zaldatec.common.Client.OpenAPIDateConverter;
 
 
 namespace io.zaldatec.access.Model

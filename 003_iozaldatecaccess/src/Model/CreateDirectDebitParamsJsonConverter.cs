@@ -7,6 +7,90 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model;
 
 /// <summary>
+/// CreateDirectDebitParams
+/// </summary>
+[JsonConverter(typeof(CreateDirectDebitParamsJsonConverter))]
+public class CreateDirectDebitParams
+{
+    /// <summary>
+    /// Initializes a new instance of the <see cref="CreateDirectDebitParams" /> class.
+    /// </summary>
+    /// <param name="accountId">accountId (required).</param>
+    /// <param name="directDebitType">directDebitType (required).</param>
+    /// <param name="sequenceType">sequenceType (required).</param>
+    /// <param name="directDebits">directDebits (required).</param>
+    /// <param name="executionDate">executionDate (required).</param>
+    /// <param name="singleBooking">singleBooking</param>
+    /// <param name="msgId">msgId</param>
+    public CreateDirectDebitParams(long accountId, DirectDebitType directDebitType, DirectDebitSequenceType sequenceType, List<DirectDebitOrderParams> directDebits, DateOnly executionDate, Option<bool?> singleBooking = default, Option<string?> msgId = default)
+    {
+        AccountId = accountId;
+        DirectDebitType = directDebitType;
+        SequenceType = sequenceType;
+        DirectDebits = directDebits;
+        ExecutionDate = executionDate;
+        SingleBookingOption = singleBooking;
+        MsgIdOption = msgId;
+    }
+
+    /// <summary>
+    /// Gets or sets the AccountId
+    /// </summary>
+    [JsonPropertyName("accountId")]
+    public long AccountId { get; set; }
+
+    /// <summary>
+    /// Gets or sets the DirectDebitType
+    /// </summary>
+    [JsonPropertyName("directDebitType")]
+    public DirectDebitType DirectDebitType { get; set; }
+
+    /// <summary>
+    /// Gets or sets the SequenceType
+    /// </summary>
+    [JsonPropertyName("sequenceType")]
+    public DirectDebitSequenceType SequenceType { get; set; }
+
+    /// <summary>
+    /// Gets or sets the DirectDebits
+    /// </summary>
+    [JsonPropertyName("directDebits")]
+    public List<DirectDebitOrderParams> DirectDebits { get; set; }
+
+    /// <summary>
+    /// Gets or sets the ExecutionDate
+    /// </summary>
+    [JsonPropertyName("executionDate")]
+    public DateOnly ExecutionDate { get; set; }
+
+    /// <summary>
+    /// Used to track the state of SingleBooking
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<bool?> SingleBookingOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the SingleBooking
+    /// </summary>
+    [JsonPropertyName("singleBooking")]
+    public bool? SingleBooking { get { return this.SingleBookingOption; } set { this.SingleBookingOption = new Option<bool?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of MsgId
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string?> MsgIdOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the MsgId
+    /// </summary>
+    [JsonPropertyName("msgId")]
+    public string? MsgId { get { return this.MsgIdOption; } set { this.MsgIdOption = new Option<string?>(value); } }
+}
+
+/// <summary>
 /// A Json converter for type <see cref="CreateDirectDebitParams" />
 /// </summary>
 public class CreateDirectDebitParamsJsonConverter : JsonConverter<CreateDirectDebitParams>

@@ -6,10 +6,137 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using io.zaldatec.common.Client;
 using io.zaldatec.common.Model;
-using OpenAPIDateConverter = io.zaldatec.access.Client.OpenAPIDateConverter;
+//using OpenAPIDateConverter = io.zaldatec.access.Client.OpenAPIDateConverter;
 
 namespace io.zaldatec.access.Model
 {
+    /// <summary>
+    /// CreateMoneyTransferParams
+    /// </summary>
+    [JsonConverter(typeof(CreateMoneyTransferParamsJsonConverter))]
+    public class CreateMoneyTransferParams
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="CreateMoneyTransferParams" /> class.
+        /// </summary>
+        /// <param name="moneyTransfers">moneyTransfers (required).</param>
+        /// <param name="accountId">accountId</param>
+        /// <param name="iban">iban</param>
+        /// <param name="bankId">bankId</param>
+        /// <param name="executionDate">executionDate</param>
+        /// <param name="instantPayment">instantPayment</param>
+        /// <param name="singleBooking">singleBooking</param>
+        /// <param name="msgId">msgId</param>
+        public CreateMoneyTransferParams(List<MoneyTransferOrderParams> moneyTransfers, Option<long?> accountId = default, Option<string> iban = default, Option<long?> bankId = default, Option<DateOnly?> executionDate = default, Option<bool?> instantPayment = default, Option<bool?> singleBooking = default, Option<string> msgId = default)
+        {
+            MoneyTransfers = moneyTransfers;
+            AccountIdOption = accountId;
+            IbanOption = iban;
+            BankIdOption = bankId;
+            ExecutionDateOption = executionDate;
+            InstantPaymentOption = instantPayment;
+            SingleBookingOption = singleBooking;
+            MsgIdOption = msgId;
+        }
+
+        /// <summary>
+        /// Gets or sets the MoneyTransfers
+        /// </summary>
+        [JsonPropertyName("moneyTransfers")]
+        public List<MoneyTransferOrderParams> MoneyTransfers { get; set; }
+
+        /// <summary>
+        /// Used to track the state of AccountId
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<long?> AccountIdOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the AccountId
+        /// </summary>
+        [JsonPropertyName("accountId")]
+        public long? AccountId { get { return this.AccountIdOption; } set { this.AccountIdOption = new Option<long?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Iban
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string> IbanOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Iban
+        /// </summary>
+        [JsonPropertyName("iban")]
+        public string? Iban { get { return this.IbanOption; } set { this.IbanOption = new Option<string>(value); } }
+
+        /// <summary>
+        /// Used to track the state of BankId
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<long?> BankIdOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the BankId
+        /// </summary>
+        [JsonPropertyName("bankId")]
+        public long? BankId { get { return this.BankIdOption; } set { this.BankIdOption = new Option<long?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of ExecutionDate
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<DateOnly?> ExecutionDateOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the ExecutionDate
+        /// </summary>
+        [JsonPropertyName("executionDate")]
+        public DateOnly? ExecutionDate { get { return this.ExecutionDateOption; } set { this.ExecutionDateOption = new Option<DateOnly?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of InstantPayment
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<bool?> InstantPaymentOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the InstantPayment
+        /// </summary>
+        [JsonPropertyName("instantPayment")]
+        public bool? InstantPayment { get { return this.InstantPaymentOption; } set { this.InstantPaymentOption = new Option<bool?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of SingleBooking
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<bool?> SingleBookingOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the SingleBooking
+        /// </summary>
+        [JsonPropertyName("singleBooking")]
+        public bool? SingleBooking { get { return this.SingleBookingOption; } set { this.SingleBookingOption = new Option<bool?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of MsgId
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string> MsgIdOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the MsgId
+        /// </summary>
+        [JsonPropertyName("msgId")]
+        public string? MsgId { get { return this.MsgIdOption; } set { this.MsgIdOption = new Option<string>(value); } }
+    }
+
     /// <summary>
     /// A Json converter for type <see cref="CreateMoneyTransferParams" />
     /// </summary>

@@ -9,7 +9,7 @@ using System.Text.Json.Serialization;
 using io.zaldatec.common.Client;
 using io.zaldatec.common.Model;
 using OpenAPIClientUtils = io.zaldatec.access.Client.ClientUtils;
-using OpenAPIDateConverter = io.zaldatec.access.Client.OpenAPIDateConverter;
+//using OpenAPIDateConverter = io.zaldatec.access.Client.OpenAPIDateConverter;
 
 namespace io.zaldatec.access.Model
 {

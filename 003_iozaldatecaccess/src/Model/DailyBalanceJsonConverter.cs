@@ -1,6 +1,68 @@
 namespace io.zaldatec.access.Model;
 
 /// <summary>
+/// DailyBalance
+/// </summary>
+[System.Text.Json.Serialization.JsonConverter(typeof(DailyBalanceJsonConverter))]
+public class DailyBalance
+{
+    /// <summary>
+    /// Initializes a new instance of the <see cref="DailyBalance" /> class.
+    /// </summary>
+    /// <param name="date">date (required).</param>
+    /// <param name="balance">balance (required).</param>
+    /// <param name="income">income (required).</param>
+    /// <param name="spending">spending (required).</param>
+    /// <param name="internalAdjustingEntries">internalAdjustingEntries (required).</param>
+    /// <param name="transactions">transactions (required).</param>
+    public DailyBalance(System.DateOnly date, decimal balance, decimal income, decimal spending, decimal internalAdjustingEntries, System.Collections.Generic.List<long> transactions)
+    {
+        Date = date;
+        Balance = balance;
+        Income = income;
+        Spending = spending;
+        InternalAdjustingEntries = internalAdjustingEntries;
+        Transactions = transactions;
+    }
+
+    /// <summary>
+    /// Gets or sets the Date
+    /// </summary>
+    [System.Text.Json.Serialization.JsonPropertyName("date")]
+    public System.DateOnly Date { get; set; }
+
+    /// <summary>
+    /// Gets or sets the Balance
+    /// </summary>
+    [System.Text.Json.Serialization.JsonPropertyName("balance")]
+    public decimal Balance { get; set; }
+
+    /// <summary>
+    /// Gets or sets the Income
+    /// </summary>
+    [System.Text.Json.Serialization.JsonPropertyName("income")]
+    public decimal Income { get; set; }
+
+    /// <summary>
+    /// Gets or sets the Spending
+    /// </summary>
+    [System.Text.Json.Serialization.JsonPropertyName("spending")]
+    public decimal Spending { get; set; }
+
+    /// <summary>
+    /// Gets or sets the InternalAdjustingEntries
+    /// </summary>
+    [System.Text.Json.Serialization.JsonPropertyName("internalAdjustingEntries")]
+    public decimal InternalAdjustingEntries { get; set; }
+
+    /// <summary>
+    /// Gets or sets the Transactions
+    /// </summary>
+    [System.Text.Json.Serialization.JsonPropertyName("transactions")]
+    public System.Collections.Generic.List<long> Transactions { get; set; }
+}
+
+/// <summary>
 /// Converts DailyBalance to and from a JSON object. All six properties are required on read and
 /// always written.
 /// </summary>

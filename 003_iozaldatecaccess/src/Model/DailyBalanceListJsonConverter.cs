@@ -7,6 +7,51 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// DailyBalanceList
+    /// </summary>
+    [JsonConverter(typeof(DailyBalanceListJsonConverter))]
+    public class DailyBalanceList
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="DailyBalanceList" /> class.
+        /// </summary>
+        /// <param name="dailyBalances">dailyBalances (required).</param>
+        /// <param name="paging">paging (required).</param>
+        /// <param name="latestCommonBalanceTimestamp">latestCommonBalanceTimestamp</param>
+        public DailyBalanceList(List<DailyBalance> dailyBalances, io.zaldatec.common.Model.Paging paging, Option<System.Nullable<DateTime>> latestCommonBalanceTimestamp = default)
+        {
+            DailyBalances = dailyBalances;
+            Paging = paging;
+            LatestCommonBalanceTimestampOption = latestCommonBalanceTimestamp;
+        }
+
+        /// <summary>
+        /// Gets or sets the DailyBalances
+        /// </summary>
+        [JsonPropertyName("dailyBalances")]
+        public List<DailyBalance> DailyBalances { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Paging
+        /// </summary>
+        [JsonPropertyName("paging")]
+        public io.zaldatec.common.Model.Paging Paging { get; set; }
+
+        /// <summary>
+        /// Used to track the state of LatestCommonBalanceTimestamp
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<System.Nullable<DateTime>> LatestCommonBalanceTimestampOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the LatestCommonBalanceTimestamp
+        /// </summary>
+        [JsonPropertyName("latestCommonBalanceTimestamp")]
+        public System.Nullable<DateTime> LatestCommonBalanceTimestamp { get { return this.LatestCommonBalanceTimestampOption; } set { this.LatestCommonBalanceTimestampOption = new Option<System.Nullable<DateTime>>(value); } }
+    }
+
+    /// <summary>
     /// A Json Converter for type <see cref="DailyBalanceList" />
     /// </summary>
     public class DailyBalanceListJsonConverter : JsonConverter<DailyBalanceList>

@@ -8,6 +8,158 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// DirectDebitOrderParams
+    /// </summary>
+    [JsonConverter(typeof(DirectDebitOrderParamsJsonConverter))]
+    public class DirectDebitOrderParams
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="DirectDebitOrderParams" /> class.
+        /// </summary>
+        /// <param name="counterpartName">counterpartName (required).</param>
+        /// <param name="counterpartIban">counterpartIban (required).</param>
+        /// <param name="amount">amount (required).</param>
+        /// <param name="mandateId">mandateId (required).</param>
+        /// <param name="mandateDate">mandateDate (required).</param>
+        /// <param name="creditorId">creditorId (required).</param>
+        /// <param name="counterpartBic">counterpartBic</param>
+        /// <param name="purpose">purpose</param>
+        /// <param name="sepaPurposeCode">sepaPurposeCode</param>
+        /// <param name="endToEndId">endToEndId</param>
+        /// <param name="counterpartAddress">counterpartAddress</param>
+        /// <param name="counterpartCountry">counterpartCountry</param>
+        public DirectDebitOrderParams(string counterpartName, string counterpartIban, decimal amount, string mandateId, DateOnly mandateDate, string creditorId, Option<string?> counterpartBic = default, Option<string?> purpose = default, Option<string?> sepaPurposeCode = default, Option<string?> endToEndId = default, Option<string?> counterpartAddress = default, Option<ISO3166Alpha2Codes?> counterpartCountry = default)
+        {
+            CounterpartName = counterpartName;
+            CounterpartIban = counterpartIban;
+            Amount = amount;
+            MandateId = mandateId;
+            MandateDate = mandateDate;
+            CreditorId = creditorId;
+            CounterpartBicOption = counterpartBic;
+            PurposeOption = purpose;
+            SepaPurposeCodeOption = sepaPurposeCode;
+            EndToEndIdOption = endToEndId;
+            CounterpartAddressOption = counterpartAddress;
+            CounterpartCountryOption = counterpartCountry;
+        }
+
+        /// <summary>
+        /// Gets or sets the CounterpartName
+        /// </summary>
+        [JsonPropertyName("counterpartName")]
+        public string CounterpartName { get; set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartIban
+        /// </summary>
+        [JsonPropertyName("counterpartIban")]
+        public string CounterpartIban { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Amount
+        /// </summary>
+        [JsonPropertyName("amount")]
+        public decimal Amount { get; set; }
+
+        /// <summary>
+        /// Gets or sets the MandateId
+        /// </summary>
+        [JsonPropertyName("mandateId")]
+        public string MandateId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the MandateDate
+        /// </summary>
+        [JsonPropertyName("mandateDate")]
+        public DateOnly MandateDate { get; set; }
+
+        /// <summary>
+        /// Gets or sets the CreditorId
+        /// </summary>
+        [JsonPropertyName("creditorId")]
+        public string CreditorId { get; set; }
+
+        /// <summary>
+        /// Used to track the state of CounterpartBic
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> CounterpartBicOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartBic
+        /// </summary>
+        [JsonPropertyName("counterpartBic")]
+        public string? CounterpartBic { get { return this.CounterpartBicOption; } set { this.CounterpartBicOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Purpose
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> PurposeOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Purpose
+        /// </summary>
+        [JsonPropertyName("purpose")]
+        public string? Purpose { get { return this.PurposeOption; } set { this.PurposeOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of SepaPurposeCode
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> SepaPurposeCodeOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the SepaPurposeCode
+        /// </summary>
+        [JsonPropertyName("sepaPurposeCode")]
+        public string? SepaPurposeCode { get { return this.SepaPurposeCodeOption; } set { this.SepaPurposeCodeOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of EndToEndId
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> EndToEndIdOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the EndToEndId
+        /// </summary>
+        [JsonPropertyName("endToEndId")]
+        public string? EndToEndId { get { return this.EndToEndIdOption; } set { this.EndToEndIdOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CounterpartAddress
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> CounterpartAddressOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartAddress
+        /// </summary>
+        [JsonPropertyName("counterpartAddress")]
+        public string? CounterpartAddress { get { return this.CounterpartAddressOption; } set { this.CounterpartAddressOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CounterpartCountry
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<ISO3166Alpha2Codes?> CounterpartCountryOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartCountry
+        /// </summary>
+        [JsonPropertyName("counterpartCountry")]
+        public ISO3166Alpha2Codes? CounterpartCountry { get { return this.CounterpartCountryOption; } set { this.CounterpartCountryOption = new Option<ISO3166Alpha2Codes?>(value); } }
+    }
+
+    /// <summary>
     /// A converter for <see cref="DirectDebitOrderParams"/>
     /// </summary>
     public class DirectDebitOrderParamsJsonConverter : JsonConverter<DirectDebitOrderParams>

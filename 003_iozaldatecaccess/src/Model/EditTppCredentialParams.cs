@@ -7,6 +7,140 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model;
 
 /// <summary>
+/// EditTppCredentialParams
+/// </summary>
+[JsonConverter(typeof(EditTppCredentialParamsJsonConverter))]
+public class EditTppCredentialParams
+{
+    /// <summary>
+    /// Initializes a new instance of the <see cref="EditTppCredentialParams" /> class.
+    /// </summary>
+    /// <param name="tppAuthenticationGroupId">tppAuthenticationGroupId</param>
+    /// <param name="label">label</param>
+    /// <param name="tppClientId">tppClientId</param>
+    /// <param name="tppClientSecret">tppClientSecret</param>
+    /// <param name="tppApiKey">tppApiKey</param>
+    /// <param name="tppName">tppName</param>
+    /// <param name="validFromDate">validFromDate</param>
+    /// <param name="validUntilDate">validUntilDate</param>
+    public EditTppCredentialParams(Option<long?> tppAuthenticationGroupId = default, Option<string> label = default, Option<string> tppClientId = default, Option<string> tppClientSecret = default, Option<string> tppApiKey = default, Option<string> tppName = default, Option<DateOnly?> validFromDate = default, Option<DateOnly?> validUntilDate = default)
+    {
+        TppAuthenticationGroupIdOption = tppAuthenticationGroupId;
+        LabelOption = label;
+        TppClientIdOption = tppClientId;
+        TppClientSecretOption = tppClientSecret;
+        TppApiKeyOption = tppApiKey;
+        TppNameOption = tppName;
+        ValidFromDateOption = validFromDate;
+        ValidUntilDateOption = validUntilDate;
+    }
+
+    /// <summary>
+    /// Used to track the state of TppAuthenticationGroupId
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<long?> TppAuthenticationGroupIdOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the TppAuthenticationGroupId
+    /// </summary>
+    [JsonPropertyName("tppAuthenticationGroupId")]
+    public long? TppAuthenticationGroupId { get { return this.TppAuthenticationGroupIdOption; } set { this.TppAuthenticationGroupIdOption = new Option<long?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of Label
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string> LabelOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the Label
+    /// </summary>
+    [JsonPropertyName("label")]
+    public string? Label { get { return this.LabelOption; } set { this.LabelOption = new Option<string>(value); } }
+
+    /// <summary>
+    /// Used to track the state of TppClientId
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string> TppClientIdOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the TppClientId
+    /// </summary>
+    [JsonPropertyName("tppClientId")]
+    public string? TppClientId { get { return this.TppClientIdOption; } set { this.TppClientIdOption = new Option<string>(value); } }
+
+    /// <summary>
+    /// Used to track the state of TppClientSecret
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string> TppClientSecretOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the TppClientSecret
+    /// </summary>
+    [JsonPropertyName("tppClientSecret")]
+    public string? TppClientSecret { get { return this.TppClientSecretOption; } set { this.TppClientSecretOption = new Option<string>(value); } }
+
+    /// <summary>
+    /// Used to track the state of TppApiKey
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string> TppApiKeyOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the TppApiKey
+    /// </summary>
+    [JsonPropertyName("tppApiKey")]
+    public string? TppApiKey { get { return this.TppApiKeyOption; } set { this.TppApiKeyOption = new Option<string>(value); } }
+
+    /// <summary>
+    /// Used to track the state of TppName
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string> TppNameOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the TppName
+    /// </summary>
+    [JsonPropertyName("tppName")]
+    public string? TppName { get { return this.TppNameOption; } set { this.TppNameOption = new Option<string>(value); } }
+
+    /// <summary>
+    /// Used to track the state of ValidFromDate
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<DateOnly?> ValidFromDateOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the ValidFromDate
+    /// </summary>
+    [JsonPropertyName("validFromDate")]
+    public DateOnly? ValidFromDate { get { return this.ValidFromDateOption; } set { this.ValidFromDateOption = new Option<DateOnly?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of ValidUntilDate
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<DateOnly?> ValidUntilDateOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the ValidUntilDate
+    /// </summary>
+    [JsonPropertyName("validUntilDate")]
+    public DateOnly? ValidUntilDate { get { return this.ValidUntilDateOption; } set { this.ValidUntilDateOption = new Option<DateOnly?>(value); } }
+}
+
+/// <summary>
 /// A Json converter for type EditTppCredentialParams
 /// </summary>
 public class EditTppCredentialParamsJsonConverter : JsonConverter<EditTppCredentialParams>

@@ -6,6 +6,66 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model;
 
 /// <summary>
+/// ErrorDetails
+/// </summary>
+[JsonConverter(typeof(ErrorDetailsJsonConverter))]
+public class ErrorDetails
+{
+    /// <summary>
+    /// Initializes a new instance of the <see cref="ErrorDetails" /> class.
+    /// </summary>
+    /// <param name="code">code (required).</param>
+    /// <param name="type">type (required).</param>
+    /// <param name="message">message</param>
+    /// <param name="multiStepAuthentication">multiStepAuthentication</param>
+    public ErrorDetails(ErrorCode code, ErrorType type, Option<string?> message = default, Option<MultiStepAuthenticationChallenge?> multiStepAuthentication = default)
+    {
+        Code = code;
+        Type = type;
+        MessageOption = message;
+        MultiStepAuthenticationOption = multiStepAuthentication;
+    }
+
+    /// <summary>
+    /// Gets or sets the Code
+    /// </summary>
+    [JsonPropertyName("code")]
+    public ErrorCode Code { get; set; }
+
+    /// <summary>
+    /// Gets or sets the Type
+    /// </summary>
+    [JsonPropertyName("type")]
+    public ErrorType Type { get; set; }
+
+    /// <summary>
+    /// Used to track the state of Message
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string?> MessageOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the Message
+    /// </summary>
+    [JsonPropertyName("message")]
+    public string? Message { get { return this.MessageOption; } set { this.MessageOption = new Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of MultiStepAuthentication
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<MultiStepAuthenticationChallenge?> MultiStepAuthenticationOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the MultiStepAuthentication
+    /// </summary>
+    [JsonPropertyName("multiStepAuthentication")]
+    public MultiStepAuthenticationChallenge? MultiStepAuthentication { get { return this.MultiStepAuthenticationOption; } set { this.MultiStepAuthenticationOption = new Option<MultiStepAuthenticationChallenge?>(value); } }
+}
+
+/// <summary>
 /// A converter for ErrorDetails
 /// </summary>
 public class ErrorDetailsJsonConverter : JsonConverter<ErrorDetails>

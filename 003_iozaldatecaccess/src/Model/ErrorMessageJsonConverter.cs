@@ -8,6 +8,75 @@ using Microsoft.Extensions.Primitives;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// ErrorMessage
+    /// </summary>
+    [JsonConverter(typeof(ErrorMessageJsonConverter))]
+    public class ErrorMessage
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ErrorMessage" /> class.
+        /// </summary>
+        /// <param name="errors">errors (required).</param>
+        /// <param name="date">date (required).</param>
+        /// <param name="requestId">requestId (required).</param>
+        /// <param name="endpoint">endpoint (required).</param>
+        /// <param name="authContext">authContext (required).</param>
+        /// <param name="bank">bank</param>
+        public ErrorMessage(List<ErrorDetails> errors, DateTime date, string requestId, string endpoint, string authContext, Option<string?> bank = default)
+        {
+            Errors = errors;
+            Date = date;
+            RequestId = requestId;
+            Endpoint = endpoint;
+            AuthContext = authContext;
+            BankOption = bank;
+        }
+
+        /// <summary>
+        /// Gets or sets the Errors
+        /// </summary>
+        [JsonPropertyName("errors")]
+        public List<ErrorDetails> Errors { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Date
+        /// </summary>
+        [JsonPropertyName("date")]
+        public DateTime Date { get; set; }
+
+        /// <summary>
+        /// Gets or sets the RequestId
+        /// </summary>
+        [JsonPropertyName("requestId")]
+        public string RequestId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Endpoint
+        /// </summary>
+        [JsonPropertyName("endpoint")]
+        public string Endpoint { get; set; }
+
+        /// <summary>
+        /// Gets or sets the AuthContext
+        /// </summary>
+        [JsonPropertyName("authContext")]
+        public string AuthContext { get; set; }
+
+        /// <summary>
+        /// Used to track the state of Bank
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> BankOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Bank
+        /// </summary>
+        [JsonPropertyName("bank")]
+        public string? Bank { get { return this.BankOption; } set { this.BankOption = new Option<string?>(value); } }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="ErrorMessage" />
     /// </summary>
     public class ErrorMessageJsonConverter : JsonConverter<ErrorMessage>

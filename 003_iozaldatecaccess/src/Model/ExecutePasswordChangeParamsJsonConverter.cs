@@ -8,6 +8,44 @@ using Microsoft.Extensions.Primitives;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// ExecutePasswordChangeParams
+    /// </summary>
+    [JsonConverter(typeof(ExecutePasswordChangeParamsJsonConverter))]
+    public class ExecutePasswordChangeParams
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ExecutePasswordChangeParams" /> class.
+        /// </summary>
+        /// <param name="userId">userId (required).</param>
+        /// <param name="password">password (required).</param>
+        /// <param name="passwordChangeToken">passwordChangeToken (required).</param>
+        public ExecutePasswordChangeParams(string userId, string password, string passwordChangeToken)
+        {
+            UserId = userId;
+            Password = password;
+            PasswordChangeToken = passwordChangeToken;
+        }
+
+        /// <summary>
+        /// Gets or sets the UserId
+        /// </summary>
+        [JsonPropertyName("userId")]
+        public string UserId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Password
+        /// </summary>
+        [JsonPropertyName("password")]
+        public string Password { get; set; }
+
+        /// <summary>
+        /// Gets or sets the PasswordChangeToken
+        /// </summary>
+        [JsonPropertyName("passwordChangeToken")]
+        public string PasswordChangeToken { get; set; }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="ExecutePasswordChangeParams" />
     /// </summary>
     public class ExecutePasswordChangeParamsJsonConverter : JsonConverter<ExecutePasswordChangeParams>

@@ -8,6 +8,60 @@ using Microsoft.Extensions.Primitives;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// IbanRule
+    /// </summary>
+    [JsonConverter(typeof(IbanRuleJsonConverter))]
+    public class IbanRule
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="IbanRule" /> class.
+        /// </summary>
+        /// <param name="id">id (required).</param>
+        /// <param name="category">category (required).</param>
+        /// <param name="direction">direction (required).</param>
+        /// <param name="creationDate">creationDate (required).</param>
+        /// <param name="iban">iban (required).</param>
+        public IbanRule(long id, Category category, TransactionDirection direction, DateTime creationDate, string iban)
+        {
+            Id = id;
+            Category = category;
+            Direction = direction;
+            CreationDate = creationDate;
+            Iban = iban;
+        }
+
+        /// <summary>
+        /// Gets or sets the Id
+        /// </summary>
+        [JsonPropertyName("id")]
+        public long Id { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Category
+        /// </summary>
+        [JsonPropertyName("category")]
+        public Category Category { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Direction
+        /// </summary>
+        [JsonPropertyName("direction")]
+        public TransactionDirection Direction { get; set; }
+
+        /// <summary>
+        /// Gets or sets the CreationDate
+        /// </summary>
+        [JsonPropertyName("creationDate")]
+        public DateTime CreationDate { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Iban
+        /// </summary>
+        [JsonPropertyName("iban")]
+        public string Iban { get; set; }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="IbanRule" />
     /// </summary>
     public class IbanRuleJsonConverter : JsonConverter<IbanRule>

@@ -8,6 +8,201 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// ImportBankConnectionParams
+    /// </summary>
+    [JsonConverter(typeof(ImportBankConnectionParamsJsonConverter))]
+    public class ImportBankConnectionParams
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ImportBankConnectionParams" /> class.
+        /// </summary>
+        /// <param name="bankId">bankId (required).</param>
+        /// <param name="bankingInterface">bankingInterface (required).</param>
+        /// <param name="name">name</param>
+        /// <param name="loginCredentials">loginCredentials</param>
+        /// <param name="storeSecrets">storeSecrets</param>
+        /// <param name="skipBalancesDownload">skipBalancesDownload</param>
+        /// <param name="skipPositionsDownload">skipPositionsDownload</param>
+        /// <param name="loadOwnerData">loadOwnerData</param>
+        /// <param name="maxDaysForDownload">maxDaysForDownload</param>
+        /// <param name="accountTypes">accountTypes</param>
+        /// <param name="accountReferences">accountReferences</param>
+        /// <param name="multiStepAuthentication">multiStepAuthentication</param>
+        /// <param name="redirectUrl">redirectUrl</param>
+        public ImportBankConnectionParams(long bankId, BankingInterface bankingInterface, Option<string?> name = default, Option<List<LoginCredential>?> loginCredentials = default, Option<bool?> storeSecrets = default, Option<bool?> skipBalancesDownload = default, Option<bool?> skipPositionsDownload = default, Option<bool?> loadOwnerData = default, Option<int?> maxDaysForDownload = default, Option<List<AccountType>?> accountTypes = default, Option<List<AccountReference>?> accountReferences = default, Option<MultiStepAuthenticationCallback?> multiStepAuthentication = default, Option<string?> redirectUrl = default)
+        {
+            BankId = bankId;
+            BankingInterface = bankingInterface;
+            NameOption = name;
+            LoginCredentialsOption = loginCredentials;
+            StoreSecretsOption = storeSecrets;
+            SkipBalancesDownloadOption = skipBalancesDownload;
+            SkipPositionsDownloadOption = skipPositionsDownload;
+            LoadOwnerDataOption = loadOwnerData;
+            MaxDaysForDownloadOption = maxDaysForDownload;
+            AccountTypesOption = accountTypes;
+            AccountReferencesOption = accountReferences;
+            MultiStepAuthenticationOption = multiStepAuthentication;
+            RedirectUrlOption = redirectUrl;
+        }
+
+        /// <summary>
+        /// Gets or sets the BankId
+        /// </summary>
+        [JsonPropertyName("bankId")]
+        public long BankId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the BankingInterface
+        /// </summary>
+        [JsonPropertyName("bankingInterface")]
+        public BankingInterface BankingInterface { get; set; }
+
+        /// <summary>
+        /// Used to track the state of Name
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> NameOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Name
+        /// </summary>
+        [JsonPropertyName("name")]
+        public string? Name { get { return this.NameOption; } set { this.NameOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of LoginCredentials
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<List<LoginCredential>?> LoginCredentialsOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the LoginCredentials
+        /// </summary>
+        [JsonPropertyName("loginCredentials")]
+        public List<LoginCredential>? LoginCredentials { get { return this.LoginCredentialsOption; } set { this.LoginCredentialsOption = new Option<List<LoginCredential>?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of StoreSecrets
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<bool?> StoreSecretsOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the StoreSecrets
+        /// </summary>
+        [JsonPropertyName("storeSecrets")]
+        public bool? StoreSecrets { get { return this.StoreSecretsOption; } set { this.StoreSecretsOption = new Option<bool?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of SkipBalancesDownload
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<bool?> SkipBalancesDownloadOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the SkipBalancesDownload
+        /// </summary>
+        [JsonPropertyName("skipBalancesDownload")]
+        public bool? SkipBalancesDownload { get { return this.SkipBalancesDownloadOption; } set { this.SkipBalancesDownloadOption = new Option<bool?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of SkipPositionsDownload
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<bool?> SkipPositionsDownloadOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the SkipPositionsDownload
+        /// </summary>
+        [JsonPropertyName("skipPositionsDownload")]
+        public bool? SkipPositionsDownload { get { return this.SkipPositionsDownloadOption; } set { this.SkipPositionsDownloadOption = new Option<bool?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of LoadOwnerData
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<bool?> LoadOwnerDataOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the LoadOwnerData
+        /// </summary>
+        [JsonPropertyName("loadOwnerData")]
+        public bool? LoadOwnerData { get { return this.LoadOwnerDataOption; } set { this.LoadOwnerDataOption = new Option<bool?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of MaxDaysForDownload
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<int?> MaxDaysForDownloadOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the MaxDaysForDownload
+        /// </summary>
+        [JsonPropertyName("maxDaysForDownload")]
+        public int? MaxDaysForDownload { get { return this.MaxDaysForDownloadOption; } set { this.MaxDaysForDownloadOption = new Option<int?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of AccountTypes
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<List<AccountType>?> AccountTypesOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the AccountTypes
+        /// </summary>
+        [JsonPropertyName("accountTypes")]
+        public List<AccountType>? AccountTypes { get { return this.AccountTypesOption; } set { this.AccountTypesOption = new Option<List<AccountType>?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of AccountReferences
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<List<AccountReference>?> AccountReferencesOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the AccountReferences
+        /// </summary>
+        [JsonPropertyName("accountReferences")]
+        public List<AccountReference>? AccountReferences { get { return this.AccountReferencesOption; } set { this.AccountReferencesOption = new Option<List<AccountReference>?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of MultiStepAuthentication
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<MultiStepAuthenticationCallback?> MultiStepAuthenticationOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the MultiStepAuthentication
+        /// </summary>
+        [JsonPropertyName("multiStepAuthentication")]
+        public MultiStepAuthenticationCallback? MultiStepAuthentication { get { return this.MultiStepAuthenticationOption; } set { this.MultiStepAuthenticationOption = new Option<MultiStepAuthenticationCallback?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of RedirectUrl
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> RedirectUrlOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the RedirectUrl
+        /// </summary>
+        [JsonPropertyName("redirectUrl")]
+        public string? RedirectUrl { get { return this.RedirectUrlOption; } set { this.RedirectUrlOption = new Option<string?>(value); } }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="ImportBankConnectionParams" />
     /// </summary>
     public class ImportBankConnectionParamsJsonConverter : JsonConverter<ImportBankConnectionParams>

@@ -7,6 +7,76 @@ using System.Text.Json.Serialization;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// KeywordRule
+    /// </summary>
+    [JsonConverter(typeof(KeywordRuleJsonConverter))]
+    public class KeywordRule
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="KeywordRule" /> class.
+        /// </summary>
+        /// <param name="id">id (required).</param>
+        /// <param name="category">category (required).</param>
+        /// <param name="direction">direction (required).</param>
+        /// <param name="creationDate">creationDate (required).</param>
+        /// <param name="keywords">keywords (required).</param>
+        /// <param name="keywordsLanguage">keywordsLanguage (required).</param>
+        /// <param name="allKeywordsMustMatch">allKeywordsMustMatch (required).</param>
+        public KeywordRule(long id, Category category, TransactionDirection direction, DateTime creationDate, List<string> keywords, Language keywordsLanguage, bool allKeywordsMustMatch)
+        {
+            Id = id;
+            Category = category;
+            Direction = direction;
+            CreationDate = creationDate;
+            Keywords = keywords;
+            KeywordsLanguage = keywordsLanguage;
+            AllKeywordsMustMatch = allKeywordsMustMatch;
+        }
+
+        /// <summary>
+        /// Gets or sets the Id
+        /// </summary>
+        [JsonPropertyName("id")]
+        public long Id { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Category
+        /// </summary>
+        [JsonPropertyName("category")]
+        public Category Category { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Direction
+        /// </summary>
+        [JsonPropertyName("direction")]
+        public TransactionDirection Direction { get; set; }
+
+        /// <summary>
+        /// Gets or sets the CreationDate
+        /// </summary>
+        [JsonPropertyName("creationDate")]
+        public DateTime CreationDate { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Keywords
+        /// </summary>
+        [JsonPropertyName("keywords")]
+        public List<string> Keywords { get; set; }
+
+        /// <summary>
+        /// Gets or sets the KeywordsLanguage
+        /// </summary>
+        [JsonPropertyName("keywordsLanguage")]
+        public Language KeywordsLanguage { get; set; }
+
+        /// <summary>
+        /// Gets or sets the AllKeywordsMustMatch
+        /// </summary>
+        [JsonPropertyName("allKeywordsMustMatch")]
+        public bool AllKeywordsMustMatch { get; set; }
+    }
+
+    /// <summary>
     /// A Json converter for type `KeywordRule`
     /// </summary>
     public class KeywordRuleJsonConverter : JsonConverter<KeywordRule>

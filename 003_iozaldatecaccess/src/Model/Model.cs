@@ -3,6 +3,43 @@ using System.Collections.Generic;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// MockBatchUpdateParams
+    /// </summary>
+    [System.Text.Json.Serialization.JsonConverter(typeof(MockBatchUpdateParamsJsonConverter))]
+    public class MockBatchUpdateParams
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="MockBatchUpdateParams" /> class.
+        /// </summary>
+        /// <param name="mockBankConnectionUpdates">mockBankConnectionUpdates (required).</param>
+        /// <param name="triggerNotifications">triggerNotifications</param>
+        public MockBatchUpdateParams(List<io.zaldatec.access.Model.MockBankConnectionUpdate> mockBankConnectionUpdates, io.zaldatec.common.Client.Option<bool?> triggerNotifications = default)
+        {
+            MockBankConnectionUpdates = mockBankConnectionUpdates;
+            TriggerNotificationsOption = triggerNotifications;
+        }
+
+        /// <summary>
+        /// Gets or sets the MockBankConnectionUpdates
+        /// </summary>
+        [System.Text.Json.Serialization.JsonPropertyName("mockBankConnectionUpdates")]
+        public List<io.zaldatec.access.Model.MockBankConnectionUpdate> MockBankConnectionUpdates { get; set; }
+
+        /// <summary>
+        /// Used to track the state of TriggerNotifications
+        /// </summary>
+        [System.Text.Json.Serialization.JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public io.zaldatec.common.Client.Option<bool?> TriggerNotificationsOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the TriggerNotifications
+        /// </summary>
+        [System.Text.Json.Serialization.JsonPropertyName("triggerNotifications")]
+        public bool? TriggerNotifications { get { return this.TriggerNotificationsOption; } set { this.TriggerNotificationsOption = new io.zaldatec.common.Client.Option<bool?>(value); } }
+    }
+
+    /// <summary>
     /// Reads and writes MockBatchUpdateParams, with a required list of updates and an optional
     /// notification switch.
     /// </summary>
@@ -109,6 +146,164 @@ namespace io.zaldatec.access.Model
 }
 namespace io.zaldatec.access.Model
 {
+    /// <summary>
+    /// MoneyTransferOrderParams
+    /// </summary>
+    [System.Text.Json.Serialization.JsonConverter(typeof(MoneyTransferOrderParamsJsonConverter))]
+    public class MoneyTransferOrderParams
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="MoneyTransferOrderParams" /> class.
+        /// </summary>
+        /// <param name="counterpartIban">counterpartIban (required).</param>
+        /// <param name="amount">amount (required).</param>
+        /// <param name="structuredRemittanceInformation">structuredRemittanceInformation (required).</param>
+        /// <param name="counterpartName">counterpartName</param>
+        /// <param name="counterpartBic">counterpartBic</param>
+        /// <param name="counterpartBankName">counterpartBankName</param>
+        /// <param name="currency">currency</param>
+        /// <param name="purpose">purpose</param>
+        /// <param name="sepaPurposeCode">sepaPurposeCode</param>
+        /// <param name="counterpartAddress">counterpartAddress</param>
+        /// <param name="endToEndId">endToEndId</param>
+        public MoneyTransferOrderParams(string counterpartIban, decimal amount, List<string?> structuredRemittanceInformation, io.zaldatec.common.Client.Option<string?> counterpartName = default, io.zaldatec.common.Client.Option<string?> counterpartBic = default, io.zaldatec.common.Client.Option<string?> counterpartBankName = default, io.zaldatec.common.Client.Option<io.zaldatec.common.Model.Currency?> currency = default, io.zaldatec.common.Client.Option<string?> purpose = default, io.zaldatec.common.Client.Option<string?> sepaPurposeCode = default, io.zaldatec.common.Client.Option<io.zaldatec.access.Model.CounterpartAddressData?> counterpartAddress = default, io.zaldatec.common.Client.Option<string?> endToEndId = default)
+        {
+            CounterpartIban = counterpartIban;
+            Amount = amount;
+            StructuredRemittanceInformation = structuredRemittanceInformation;
+            CounterpartNameOption = counterpartName;
+            CounterpartBicOption = counterpartBic;
+            CounterpartBankNameOption = counterpartBankName;
+            CurrencyOption = currency;
+            PurposeOption = purpose;
+            SepaPurposeCodeOption = sepaPurposeCode;
+            CounterpartAddressOption = counterpartAddress;
+            EndToEndIdOption = endToEndId;
+        }
+
+        /// <summary>
+        /// Gets or sets the CounterpartIban
+        /// </summary>
+        [System.Text.Json.Serialization.JsonPropertyName("counterpartIban")]
+        public string CounterpartIban { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Amount
+        /// </summary>
+        [System.Text.Json.Serialization.JsonPropertyName("amount")]
+        public decimal Amount { get; set; }
+
+        /// <summary>
+        /// Gets or sets the StructuredRemittanceInformation
+        /// </summary>
+        [System.Text.Json.Serialization.JsonPropertyName("structuredRemittanceInformation")]
+        public List<string?> StructuredRemittanceInformation { get; set; }
+
+        /// <summary>
+        /// Used to track the state of CounterpartName
+        /// </summary>
+        [System.Text.Json.Serialization.JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public io.zaldatec.common.Client.Option<string?> CounterpartNameOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartName
+        /// </summary>
+        [System.Text.Json.Serialization.JsonPropertyName("counterpartName")]
+        public string? CounterpartName { get { return this.CounterpartNameOption; } set { this.CounterpartNameOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CounterpartBic
+        /// </summary>
+        [System.Text.Json.Serialization.JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public io.zaldatec.common.Client.Option<string?> CounterpartBicOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartBic
+        /// </summary>
+        [System.Text.Json.Serialization.JsonPropertyName("counterpartBic")]
+        public string? CounterpartBic { get { return this.CounterpartBicOption; } set { this.CounterpartBicOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CounterpartBankName
+        /// </summary>
+        [System.Text.Json.Serialization.JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public io.zaldatec.common.Client.Option<string?> CounterpartBankNameOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartBankName
+        /// </summary>
+        [System.Text.Json.Serialization.JsonPropertyName("counterpartBankName")]
+        public string? CounterpartBankName { get { return this.CounterpartBankNameOption; } set { this.CounterpartBankNameOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Currency
+        /// </summary>
+        [System.Text.Json.Serialization.JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public io.zaldatec.common.Client.Option<io.zaldatec.common.Model.Currency?> CurrencyOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Currency
+        /// </summary>
+        [System.Text.Json.Serialization.JsonPropertyName("currency")]
+        public io.zaldatec.common.Model.Currency? Currency { get { return this.CurrencyOption; } set { this.CurrencyOption = new io.zaldatec.common.Client.Option<io.zaldatec.common.Model.Currency?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Purpose
+        /// </summary>
+        [System.Text.Json.Serialization.JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public io.zaldatec.common.Client.Option<string?> PurposeOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Purpose
+        /// </summary>
+        [System.Text.Json.Serialization.JsonPropertyName("purpose")]
+        public string? Purpose { get { return this.PurposeOption; } set { this.PurposeOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of SepaPurposeCode
+        /// </summary>
+        [System.Text.Json.Serialization.JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public io.zaldatec.common.Client.Option<string?> SepaPurposeCodeOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the SepaPurposeCode
+        /// </summary>
+        [System.Text.Json.Serialization.JsonPropertyName("sepaPurposeCode")]
+        public string? SepaPurposeCode { get { return this.SepaPurposeCodeOption; } set { this.SepaPurposeCodeOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CounterpartAddress
+        /// </summary>
+        [System.Text.Json.Serialization.JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public io.zaldatec.common.Client.Option<io.zaldatec.access.Model.CounterpartAddressData?> CounterpartAddressOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartAddress
+        /// </summary>
+        [System.Text.Json.Serialization.JsonPropertyName("counterpartAddress")]
+        public io.zaldatec.access.Model.CounterpartAddressData? CounterpartAddress { get { return this.CounterpartAddressOption; } set { this.CounterpartAddressOption = new io.zaldatec.common.Client.Option<io.zaldatec.access.Model.CounterpartAddressData?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of EndToEndId
+        /// </summary>
+        [System.Text.Json.Serialization.JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public io.zaldatec.common.Client.Option<string?> EndToEndIdOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the EndToEndId
+        /// </summary>
+        [System.Text.Json.Serialization.JsonPropertyName("endToEndId")]
+        public string? EndToEndId { get { return this.EndToEndIdOption; } set { this.EndToEndIdOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+    }
+
     /// <summary>
     /// Reads and writes MoneyTransferOrderParams. The IBAN, amount and remittance list are
     /// required, and the other fields are optional but must not be null when present.

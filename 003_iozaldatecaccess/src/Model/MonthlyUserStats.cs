@@ -7,6 +7,44 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// MonthlyUserStats
+    /// </summary>
+    [JsonConverter(typeof(MonthlyUserStatsJsonConverter))]
+    public class MonthlyUserStats
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="MonthlyUserStats" /> class.
+        /// </summary>
+        /// <param name="month">month (required).</param>
+        /// <param name="minBankConnectionCount">minBankConnectionCount (required).</param>
+        /// <param name="maxBankConnectionCount">maxBankConnectionCount (required).</param>
+        public MonthlyUserStats(string month, int minBankConnectionCount, int maxBankConnectionCount)
+        {
+            Month = month;
+            MinBankConnectionCount = minBankConnectionCount;
+            MaxBankConnectionCount = maxBankConnectionCount;
+        }
+
+        /// <summary>
+        /// Gets or sets the Month
+        /// </summary>
+        [JsonPropertyName("month")]
+        public string Month { get; set; }
+
+        /// <summary>
+        /// Gets or sets the MinBankConnectionCount
+        /// </summary>
+        [JsonPropertyName("minBankConnectionCount")]
+        public int MinBankConnectionCount { get; set; }
+
+        /// <summary>
+        /// Gets or sets the MaxBankConnectionCount
+        /// </summary>
+        [JsonPropertyName("maxBankConnectionCount")]
+        public int MaxBankConnectionCount { get; set; }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="MonthlyUserStats" />
     /// </summary>
     public class MonthlyUserStatsJsonConverter : JsonConverter<MonthlyUserStats>

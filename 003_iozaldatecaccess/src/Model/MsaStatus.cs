@@ -6,6 +6,23 @@ using System.Text.Json.Serialization;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// MsaStatus
+    /// </summary>
+    [System.Diagnostics.CodeAnalysis.SuppressMessage("ReSharper", "RedundantNameQualifier")]
+    public enum MsaStatus
+    {
+        CHALLENGERESPONSEREQUIRED = 1,
+
+        TWOSTEPPROCEDUREREQUIRED = 2,
+
+        REDIRECTREQUIRED = 3,
+
+        DECOUPLEDAUTHREQUIRED = 4,
+
+        DECOUPLEDAUTHINPROGRESS = 5
+    }
+
+    /// <summary>
     /// Converts <see cref="MsaStatus"/> to and from JSON strings
     /// </summary>
     public static class MsaStatusValueConverter

@@ -7,6 +7,88 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// MultiStepAuthenticationCallback
+    /// </summary>
+    [JsonConverter(typeof(MultiStepAuthenticationCallbackJsonConverter))]
+    public class MultiStepAuthenticationCallback
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="MultiStepAuthenticationCallback" /> class.
+        /// </summary>
+        /// <param name="hash">hash (required).</param>
+        /// <param name="challengeResponse">challengeResponse</param>
+        /// <param name="twoStepProcedureId">twoStepProcedureId</param>
+        /// <param name="redirectCallback">redirectCallback</param>
+        /// <param name="decoupledCallback">decoupledCallback</param>
+        public MultiStepAuthenticationCallback(string hash, Option<string?> challengeResponse = default, Option<string?> twoStepProcedureId = default, Option<string?> redirectCallback = default, Option<bool?> decoupledCallback = default)
+        {
+            Hash = hash;
+            ChallengeResponseOption = challengeResponse;
+            TwoStepProcedureIdOption = twoStepProcedureId;
+            RedirectCallbackOption = redirectCallback;
+            DecoupledCallbackOption = decoupledCallback;
+        }
+
+        /// <summary>
+        /// Gets or sets the Hash
+        /// </summary>
+        [JsonPropertyName("hash")]
+        public string Hash { get; set; }
+
+        /// <summary>
+        /// Used to track the state of ChallengeResponse
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> ChallengeResponseOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the ChallengeResponse
+        /// </summary>
+        [JsonPropertyName("challengeResponse")]
+        public string? ChallengeResponse { get { return this.ChallengeResponseOption; } set { this.ChallengeResponseOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of TwoStepProcedureId
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> TwoStepProcedureIdOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the TwoStepProcedureId
+        /// </summary>
+        [JsonPropertyName("twoStepProcedureId")]
+        public string? TwoStepProcedureId { get { return this.TwoStepProcedureIdOption; } set { this.TwoStepProcedureIdOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of RedirectCallback
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> RedirectCallbackOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the RedirectCallback
+        /// </summary>
+        [JsonPropertyName("redirectCallback")]
+        public string? RedirectCallback { get { return this.RedirectCallbackOption; } set { this.RedirectCallbackOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of DecoupledCallback
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<bool?> DecoupledCallbackOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the DecoupledCallback
+        /// </summary>
+        [JsonPropertyName("decoupledCallback")]
+        public bool? DecoupledCallback { get { return this.DecoupledCallbackOption; } set { this.DecoupledCallbackOption = new Option<bool?>(value); } }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="MultiStepAuthenticationCallback" />
     /// </summary>
     public class MultiStepAuthenticationCallbackJsonConverter : JsonConverter<MultiStepAuthenticationCallback>

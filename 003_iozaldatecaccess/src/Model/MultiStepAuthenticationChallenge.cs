@@ -6,6 +6,179 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// MultiStepAuthenticationChallenge
+    /// </summary>
+    [JsonConverter(typeof(MultiStepAuthenticationChallengeJsonConverter))]
+    public class MultiStepAuthenticationChallenge
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="MultiStepAuthenticationChallenge" /> class.
+        /// </summary>
+        /// <param name="hash">hash (required).</param>
+        /// <param name="status">status (required).</param>
+        /// <param name="opticalDataAsReinerSct">opticalDataAsReinerSct (required).</param>
+        /// <param name="challengeMessage">challengeMessage</param>
+        /// <param name="answerFieldLabel">answerFieldLabel</param>
+        /// <param name="redirectUrl">redirectUrl</param>
+        /// <param name="redirectContext">redirectContext</param>
+        /// <param name="redirectContextField">redirectContextField</param>
+        /// <param name="twoStepProcedures">twoStepProcedures</param>
+        /// <param name="photoTanMimeType">photoTanMimeType</param>
+        /// <param name="photoTanData">photoTanData</param>
+        /// <param name="opticalData">opticalData</param>
+        public MultiStepAuthenticationChallenge(string hash, MsaStatus status, bool opticalDataAsReinerSct, Option<string?> challengeMessage = default, Option<string?> answerFieldLabel = default, Option<string?> redirectUrl = default, Option<string?> redirectContext = default, Option<string?> redirectContextField = default, Option<List<TwoStepProcedure>?> twoStepProcedures = default, Option<string?> photoTanMimeType = default, Option<string?> photoTanData = default, Option<string?> opticalData = default)
+        {
+            Hash = hash;
+            Status = status;
+            OpticalDataAsReinerSct = opticalDataAsReinerSct;
+            ChallengeMessageOption = challengeMessage;
+            AnswerFieldLabelOption = answerFieldLabel;
+            RedirectUrlOption = redirectUrl;
+            RedirectContextOption = redirectContext;
+            RedirectContextFieldOption = redirectContextField;
+            TwoStepProceduresOption = twoStepProcedures;
+            PhotoTanMimeTypeOption = photoTanMimeType;
+            PhotoTanDataOption = photoTanData;
+            OpticalDataOption = opticalData;
+        }
+
+        /// <summary>
+        /// Gets or sets the Hash
+        /// </summary>
+        [JsonPropertyName("hash")]
+        public string Hash { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Status
+        /// </summary>
+        [JsonPropertyName("status")]
+        public MsaStatus Status { get; set; }
+
+        /// <summary>
+        /// Gets or sets the OpticalDataAsReinerSct
+        /// </summary>
+        [JsonPropertyName("opticalDataAsReinerSct")]
+        public bool OpticalDataAsReinerSct { get; set; }
+
+        /// <summary>
+        /// Used to track the state of ChallengeMessage
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> ChallengeMessageOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the ChallengeMessage
+        /// </summary>
+        [JsonPropertyName("challengeMessage")]
+        public string? ChallengeMessage { get { return this.ChallengeMessageOption; } set { this.ChallengeMessageOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of AnswerFieldLabel
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> AnswerFieldLabelOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the AnswerFieldLabel
+        /// </summary>
+        [JsonPropertyName("answerFieldLabel")]
+        public string? AnswerFieldLabel { get { return this.AnswerFieldLabelOption; } set { this.AnswerFieldLabelOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of RedirectUrl
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> RedirectUrlOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the RedirectUrl
+        /// </summary>
+        [JsonPropertyName("redirectUrl")]
+        public string? RedirectUrl { get { return this.RedirectUrlOption; } set { this.RedirectUrlOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of RedirectContext
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> RedirectContextOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the RedirectContext
+        /// </summary>
+        [JsonPropertyName("redirectContext")]
+        public string? RedirectContext { get { return this.RedirectContextOption; } set { this.RedirectContextOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of RedirectContextField
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> RedirectContextFieldOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the RedirectContextField
+        /// </summary>
+        [JsonPropertyName("redirectContextField")]
+        public string? RedirectContextField { get { return this.RedirectContextFieldOption; } set { this.RedirectContextFieldOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of TwoStepProcedures
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<List<TwoStepProcedure>?> TwoStepProceduresOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the TwoStepProcedures
+        /// </summary>
+        [JsonPropertyName("twoStepProcedures")]
+        public List<TwoStepProcedure>? TwoStepProcedures { get { return this.TwoStepProceduresOption; } set { this.TwoStepProceduresOption = new Option<List<TwoStepProcedure>?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of PhotoTanMimeType
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> PhotoTanMimeTypeOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the PhotoTanMimeType
+        /// </summary>
+        [JsonPropertyName("photoTanMimeType")]
+        public string? PhotoTanMimeType { get { return this.PhotoTanMimeTypeOption; } set { this.PhotoTanMimeTypeOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of PhotoTanData
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> PhotoTanDataOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the PhotoTanData
+        /// </summary>
+        [JsonPropertyName("photoTanData")]
+        public string? PhotoTanData { get { return this.PhotoTanDataOption; } set { this.PhotoTanDataOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of OpticalData
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> OpticalDataOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the OpticalData
+        /// </summary>
+        [JsonPropertyName("opticalData")]
+        public string? OpticalData { get { return this.OpticalDataOption; } set { this.OpticalDataOption = new Option<string?>(value); } }
+    }
+
+    /// <summary>
     /// Custom JsonConverter for MultiStepAuthenticationChallenge
     /// </summary>
     public class MultiStepAuthenticationChallengeJsonConverter : JsonConverter<MultiStepAuthenticationChallenge>

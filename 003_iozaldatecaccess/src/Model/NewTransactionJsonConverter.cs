@@ -7,6 +7,313 @@ using io.zaldatec.common.Model;
 namespace io.zaldatec.access.Model;
 
 /// <summary>
+/// NewTransaction
+/// </summary>
+[JsonConverter(typeof(NewTransactionJsonConverter))]
+public class NewTransaction
+{
+    /// <summary>
+    /// Initializes a new instance of the <see cref="NewTransaction" /> class.
+    /// </summary>
+    /// <param name="amount">amount (required).</param>
+    /// <param name="currency">currency</param>
+    /// <param name="originalAmount">originalAmount</param>
+    /// <param name="originalCurrency">originalCurrency</param>
+    /// <param name="purpose">purpose</param>
+    /// <param name="counterpart">counterpart</param>
+    /// <param name="counterpartIban">counterpartIban</param>
+    /// <param name="counterpartBlz">counterpartBlz</param>
+    /// <param name="counterpartBic">counterpartBic</param>
+    /// <param name="counterpartAccountNumber">counterpartAccountNumber</param>
+    /// <param name="bookingDate">bookingDate</param>
+    /// <param name="valueDate">valueDate</param>
+    /// <param name="typeId">typeId</param>
+    /// <param name="counterpartMandateReference">counterpartMandateReference</param>
+    /// <param name="counterpartCreditorId">counterpartCreditorId</param>
+    /// <param name="counterpartCustomerReference">counterpartCustomerReference</param>
+    /// <param name="counterpartDebitorId">counterpartDebitorId</param>
+    /// <param name="type">type</param>
+    /// <param name="typeCodeSwift">typeCodeSwift</param>
+    /// <param name="sepaPurposeCode">sepaPurposeCode</param>
+    public NewTransaction(decimal amount, Option<Currency?> currency = default, Option<decimal?> originalAmount = default, Option<Currency?> originalCurrency = default, Option<string?> purpose = default, Option<string?> counterpart = default, Option<string?> counterpartIban = default, Option<string?> counterpartBlz = default, Option<string?> counterpartBic = default, Option<string?> counterpartAccountNumber = default, Option<DateOnly?> bookingDate = default, Option<DateOnly?> valueDate = default, Option<int?> typeId = default, Option<string?> counterpartMandateReference = default, Option<string?> counterpartCreditorId = default, Option<string?> counterpartCustomerReference = default, Option<string?> counterpartDebitorId = default, Option<string?> type = default, Option<string?> typeCodeSwift = default, Option<string?> sepaPurposeCode = default)
+    {
+        Amount = amount;
+        CurrencyOption = currency;
+        OriginalAmountOption = originalAmount;
+        OriginalCurrencyOption = originalCurrency;
+        PurposeOption = purpose;
+        CounterpartOption = counterpart;
+        CounterpartIbanOption = counterpartIban;
+        CounterpartBlzOption = counterpartBlz;
+        CounterpartBicOption = counterpartBic;
+        CounterpartAccountNumberOption = counterpartAccountNumber;
+        BookingDateOption = bookingDate;
+        ValueDateOption = valueDate;
+        TypeIdOption = typeId;
+        CounterpartMandateReferenceOption = counterpartMandateReference;
+        CounterpartCreditorIdOption = counterpartCreditorId;
+        CounterpartCustomerReferenceOption = counterpartCustomerReference;
+        CounterpartDebitorIdOption = counterpartDebitorId;
+        TypeOption = type;
+        TypeCodeSwiftOption = typeCodeSwift;
+        SepaPurposeCodeOption = sepaPurposeCode;
+    }
+
+    /// <summary>
+    /// Gets or sets the Amount
+    /// </summary>
+    [JsonPropertyName("amount")]
+    public decimal Amount { get; set; }
+
+    /// <summary>
+    /// Used to track the state of Currency
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<Currency?> CurrencyOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the Currency
+    /// </summary>
+    [JsonPropertyName("currency")]
+    public Currency? Currency { get { return this.CurrencyOption; } set { this.CurrencyOption = new Option<Currency?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of OriginalAmount
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<decimal?> OriginalAmountOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the OriginalAmount
+    /// </summary>
+    [JsonPropertyName("originalAmount")]
+    public decimal? OriginalAmount { get { return this.OriginalAmountOption; } set { this.OriginalAmountOption = new Option<decimal?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of OriginalCurrency
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<Currency?> OriginalCurrencyOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the OriginalCurrency
+    /// </summary>
+    [JsonPropertyName("originalCurrency")]
+    public Currency? OriginalCurrency { get { return this.OriginalCurrencyOption; } set { this.OriginalCurrencyOption = new Option<Currency?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of Purpose
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string?> PurposeOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the Purpose
+    /// </summary>
+    [JsonPropertyName("purpose")]
+    public string? Purpose { get { return this.PurposeOption; } set { this.PurposeOption = new Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of Counterpart
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string?> CounterpartOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the Counterpart
+    /// </summary>
+    [JsonPropertyName("counterpart")]
+    public string? Counterpart { get { return this.CounterpartOption; } set { this.CounterpartOption = new Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of CounterpartIban
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string?> CounterpartIbanOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the CounterpartIban
+    /// </summary>
+    [JsonPropertyName("counterpartIban")]
+    public string? CounterpartIban { get { return this.CounterpartIbanOption; } set { this.CounterpartIbanOption = new Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of CounterpartBlz
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string?> CounterpartBlzOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the CounterpartBlz
+    /// </summary>
+    [JsonPropertyName("counterpartBlz")]
+    public string? CounterpartBlz { get { return this.CounterpartBlzOption; } set { this.CounterpartBlzOption = new Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of CounterpartBic
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string?> CounterpartBicOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the CounterpartBic
+    /// </summary>
+    [JsonPropertyName("counterpartBic")]
+    public string? CounterpartBic { get { return this.CounterpartBicOption; } set { this.CounterpartBicOption = new Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of CounterpartAccountNumber
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string?> CounterpartAccountNumberOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the CounterpartAccountNumber
+    /// </summary>
+    [JsonPropertyName("counterpartAccountNumber")]
+    public string? CounterpartAccountNumber { get { return this.CounterpartAccountNumberOption; } set { this.CounterpartAccountNumberOption = new Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of BookingDate
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<DateOnly?> BookingDateOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the BookingDate
+    /// </summary>
+    [JsonPropertyName("bookingDate")]
+    public DateOnly? BookingDate { get { return this.BookingDateOption; } set { this.BookingDateOption = new Option<DateOnly?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of ValueDate
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<DateOnly?> ValueDateOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the ValueDate
+    /// </summary>
+    [JsonPropertyName("valueDate")]
+    public DateOnly? ValueDate { get { return this.ValueDateOption; } set { this.ValueDateOption = new Option<DateOnly?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of TypeId
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<int?> TypeIdOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the TypeId
+    /// </summary>
+    [JsonPropertyName("typeId")]
+    public int? TypeId { get { return this.TypeIdOption; } set { this.TypeIdOption = new Option<int?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of CounterpartMandateReference
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string?> CounterpartMandateReferenceOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the CounterpartMandateReference
+    /// </summary>
+    [JsonPropertyName("counterpartMandateReference")]
+    public string? CounterpartMandateReference { get { return this.CounterpartMandateReferenceOption; } set { this.CounterpartMandateReferenceOption = new Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of CounterpartCreditorId
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string?> CounterpartCreditorIdOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the CounterpartCreditorId
+    /// </summary>
+    [JsonPropertyName("counterpartCreditorId")]
+    public string? CounterpartCreditorId { get { return this.CounterpartCreditorIdOption; } set { this.CounterpartCreditorIdOption = new Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of CounterpartCustomerReference
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string?> CounterpartCustomerReferenceOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the CounterpartCustomerReference
+    /// </summary>
+    [JsonPropertyName("counterpartCustomerReference")]
+    public string? CounterpartCustomerReference { get { return this.CounterpartCustomerReferenceOption; } set { this.CounterpartCustomerReferenceOption = new Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of CounterpartDebitorId
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string?> CounterpartDebitorIdOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the CounterpartDebitorId
+    /// </summary>
+    [JsonPropertyName("counterpartDebitorId")]
+    public string? CounterpartDebitorId { get { return this.CounterpartDebitorIdOption; } set { this.CounterpartDebitorIdOption = new Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of Type
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string?> TypeOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the Type
+    /// </summary>
+    [JsonPropertyName("type")]
+    public string? Type { get { return this.TypeOption; } set { this.TypeOption = new Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of TypeCodeSwift
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string?> TypeCodeSwiftOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the TypeCodeSwift
+    /// </summary>
+    [JsonPropertyName("typeCodeSwift")]
+    public string? TypeCodeSwift { get { return this.TypeCodeSwiftOption; } set { this.TypeCodeSwiftOption = new Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of SepaPurposeCode
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string?> SepaPurposeCodeOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the SepaPurposeCode
+    /// </summary>
+    [JsonPropertyName("sepaPurposeCode")]
+    public string? SepaPurposeCode { get { return this.SepaPurposeCodeOption; } set { this.SepaPurposeCodeOption = new Option<string?>(value); } }
+}
+
+/// <summary>
 /// A Json converter for type <see cref="NewTransaction" />
 /// </summary>
 public class NewTransactionJsonConverter : JsonConverter<NewTransaction>

@@ -5,6 +5,36 @@ using System.Text.Json.Serialization;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// PageableIbanRuleList
+    /// </summary>
+    [JsonConverter(typeof(PageableIbanRuleListJsonConverter))]
+    public class PageableIbanRuleList
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="PageableIbanRuleList" /> class.
+        /// </summary>
+        /// <param name="ibanRules">ibanRules (required).</param>
+        /// <param name="paging">paging (required).</param>
+        public PageableIbanRuleList(List<IbanRule> ibanRules, Paging paging)
+        {
+            IbanRules = ibanRules;
+            Paging = paging;
+        }
+
+        /// <summary>
+        /// Gets or sets the IbanRules
+        /// </summary>
+        [JsonPropertyName("ibanRules")]
+        public List<IbanRule> IbanRules { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Paging
+        /// </summary>
+        [JsonPropertyName("paging")]
+        public Paging Paging { get; set; }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="PageableIbanRuleList" />
     /// </summary>
     public class PageableIbanRuleListJsonConverter : JsonConverter<PageableIbanRuleList>

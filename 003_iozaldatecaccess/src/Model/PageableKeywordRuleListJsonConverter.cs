@@ -9,6 +9,36 @@ using io.zaldatec.common.Model;
 namespace io.zaldatec.access.Model;
 
 /// <summary>
+/// PageableKeywordRuleList
+/// </summary>
+[JsonConverter(typeof(PageableKeywordRuleListJsonConverter))]
+public class PageableKeywordRuleList
+{
+    /// <summary>
+    /// Initializes a new instance of the <see cref="PageableKeywordRuleList" /> class.
+    /// </summary>
+    /// <param name="keywordRules">keywordRules (required).</param>
+    /// <param name="paging">paging (required).</param>
+    public PageableKeywordRuleList(List<KeywordRule> keywordRules, Paging paging)
+    {
+        KeywordRules = keywordRules;
+        Paging = paging;
+    }
+
+    /// <summary>
+    /// Gets or sets the KeywordRules
+    /// </summary>
+    [JsonPropertyName("keywordRules")]
+    public List<KeywordRule> KeywordRules { get; set; }
+
+    /// <summary>
+    /// Gets or sets the Paging
+    /// </summary>
+    [JsonPropertyName("paging")]
+    public Paging Paging { get; set; }
+}
+
+/// <summary>
 /// A <see cref="JsonConverter{PageableKeywordRuleList}"/> for JSON serialization and deserialization.
 /// </summary>
 public class PageableKeywordRuleListJsonConverter : JsonConverter<PageableKeywordRuleList>

@@ -9,6 +9,36 @@ using io.zaldatec.common.Model;
 namespace io.zaldatec.access.Model;
 
 /// <summary>
+/// PageableLabelList
+/// </summary>
+[JsonConverter(typeof(PageableLabelListJsonConverter))]
+public class PageableLabelList
+{
+    /// <summary>
+    /// Initializes a new instance of the <see cref="PageableLabelList" /> class.
+    /// </summary>
+    /// <param name="labels">labels (required).</param>
+    /// <param name="paging">paging (required).</param>
+    public PageableLabelList(List<Label> labels, Paging paging)
+    {
+        Labels = labels;
+        Paging = paging;
+    }
+
+    /// <summary>
+    /// Gets or sets the Labels
+    /// </summary>
+    [JsonPropertyName("labels")]
+    public List<Label> Labels { get; set; }
+
+    /// <summary>
+    /// Gets or sets the Paging
+    /// </summary>
+    [JsonPropertyName("paging")]
+    public Paging Paging { get; set; }
+}
+
+/// <summary>
 /// A <see cref="JsonConverter{PageableLabelList}"/> for JSON serialization and deserialization.
 /// </summary>
 public class PageableLabelListJsonConverter : JsonConverter<PageableLabelList>

@@ -9,6 +9,36 @@ using io.zaldatec.common.Model;
 namespace io.zaldatec.access.Model;
 
 /// <summary>
+/// PageablePaymentResources
+/// </summary>
+[JsonConverter(typeof(PageablePaymentResourcesJsonConverter))]
+public class PageablePaymentResources
+{
+    /// <summary>
+    /// Initializes a new instance of the <see cref="PageablePaymentResources" /> class.
+    /// </summary>
+    /// <param name="payments">payments (required).</param>
+    /// <param name="paging">paging (required).</param>
+    public PageablePaymentResources(List<Payment> payments, Paging paging)
+    {
+        Payments = payments;
+        Paging = paging;
+    }
+
+    /// <summary>
+    /// Gets or sets the Payments
+    /// </summary>
+    [JsonPropertyName("payments")]
+    public List<Payment> Payments { get; set; }
+
+    /// <summary>
+    /// Gets or sets the Paging
+    /// </summary>
+    [JsonPropertyName("paging")]
+    public Paging Paging { get; set; }
+}
+
+/// <summary>
 /// A <see cref="JsonConverter{PageablePaymentResources}"/> for JSON serialization and deserialization.
 /// </summary>
 public class PageablePaymentResourcesJsonConverter : JsonConverter<PageablePaymentResources>

@@ -8,6 +8,36 @@ using io.zaldatec.common.Model;
 
 namespace io.zaldatec.access.Model {
     /// <summary>
+    /// PageableTppAuthenticationGroupResources
+    /// </summary>
+    [JsonConverter(typeof(PageableTppAuthenticationGroupResourcesJsonConverter))]
+    public class PageableTppAuthenticationGroupResources
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="PageableTppAuthenticationGroupResources" /> class.
+        /// </summary>
+        /// <param name="tppAuthenticationGroups">tppAuthenticationGroups (required).</param>
+        /// <param name="paging">paging (required).</param>
+        public PageableTppAuthenticationGroupResources(List<TppAuthenticationGroup> tppAuthenticationGroups, Paging paging)
+        {
+            TppAuthenticationGroups = tppAuthenticationGroups;
+            Paging = paging;
+        }
+
+        /// <summary>
+        /// Gets or sets the TppAuthenticationGroups
+        /// </summary>
+        [JsonPropertyName("tppAuthenticationGroups")]
+        public List<TppAuthenticationGroup> TppAuthenticationGroups { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Paging
+        /// </summary>
+        [JsonPropertyName("paging")]
+        public Paging Paging { get; set; }
+    }
+
+    /// <summary>
     /// A <see cref="JsonConverter{PageableTppAuthenticationGroupResources}"/> that supports conversion of inherited objects with extensible properties.
     /// </summary>
     public class PageableTppAuthenticationGroupResourcesJsonConverter : JsonConverter<PageableTppAuthenticationGroupResources> {

@@ -8,6 +8,36 @@ using io.zaldatec.common.Model;
 
 namespace io.zaldatec.access.Model {
     /// <summary>
+    /// PageableTppCertificateList
+    /// </summary>
+    [JsonConverter(typeof(PageableTppCertificateListJsonConverter))]
+    public class PageableTppCertificateList
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="PageableTppCertificateList" /> class.
+        /// </summary>
+        /// <param name="paging">paging (required).</param>
+        /// <param name="tppCertificates">tppCertificates (required).</param>
+        public PageableTppCertificateList(Paging paging, List<TppCertificate> tppCertificates)
+        {
+            Paging = paging;
+            TppCertificates = tppCertificates;
+        }
+
+        /// <summary>
+        /// Gets or sets the Paging
+        /// </summary>
+        [JsonPropertyName("paging")]
+        public Paging Paging { get; set; }
+
+        /// <summary>
+        /// Gets or sets the TppCertificates
+        /// </summary>
+        [JsonPropertyName("tppCertificates")]
+        public List<TppCertificate> TppCertificates { get; set; }
+    }
+
+    /// <summary>
     /// A <see cref="JsonConverter{PageableTppCertificateList}"/> that supports conversion of inherited objects with extensible properties.
     /// </summary>
     public class PageableTppCertificateListJsonConverter : JsonConverter<PageableTppCertificateList> {

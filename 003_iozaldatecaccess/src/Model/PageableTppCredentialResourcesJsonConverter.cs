@@ -8,6 +8,36 @@ using io.zaldatec.common.Model;
 
 namespace io.zaldatec.access.Model {
     /// <summary>
+    /// PageableTppCredentialResources
+    /// </summary>
+    [JsonConverter(typeof(PageableTppCredentialResourcesJsonConverter))]
+    public class PageableTppCredentialResources
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="PageableTppCredentialResources" /> class.
+        /// </summary>
+        /// <param name="paging">paging (required).</param>
+        /// <param name="tppCredentials">tppCredentials (required).</param>
+        public PageableTppCredentialResources(Paging paging, List<TppCredentials> tppCredentials)
+        {
+            Paging = paging;
+            TppCredentials = tppCredentials;
+        }
+
+        /// <summary>
+        /// Gets or sets the Paging
+        /// </summary>
+        [JsonPropertyName("paging")]
+        public Paging Paging { get; set; }
+
+        /// <summary>
+        /// Gets or sets the TppCredentials
+        /// </summary>
+        [JsonPropertyName("tppCredentials")]
+        public List<TppCredentials> TppCredentials { get; set; }
+    }
+
+    /// <summary>
     /// A <see cref="JsonConverter{PageableTppCredentialResources}"/> that supports conversion of inherited objects with extensible properties.
     /// </summary>
     public class PageableTppCredentialResourcesJsonConverter : JsonConverter<PageableTppCredentialResources> {

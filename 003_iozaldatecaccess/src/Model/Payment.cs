@@ -10,6 +10,189 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// Payment
+    /// </summary>
+    [JsonConverter(typeof(PaymentJsonConverter))]
+    public class Payment
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="Payment" /> class.
+        /// </summary>
+        /// <param name="id">id (required).</param>
+        /// <param name="bankId">bankId (required).</param>
+        /// <param name="type">type (required).</param>
+        /// <param name="amount">amount (required).</param>
+        /// <param name="orderCount">orderCount (required).</param>
+        /// <param name="status">status (required).</param>
+        /// <param name="instantPayment">instantPayment (required).</param>
+        /// <param name="statusV2">statusV2 (required).</param>
+        /// <param name="accountId">accountId</param>
+        /// <param name="iban">iban</param>
+        /// <param name="bankMessage">bankMessage</param>
+        /// <param name="requestDate">requestDate</param>
+        /// <param name="executionDate">executionDate</param>
+        /// <param name="instructedExecutionDate">instructedExecutionDate</param>
+        /// <param name="msgId">msgId</param>
+        public Payment(long id, long bankId, PaymentType type, decimal amount, int orderCount, OrderInitiationStatus status, bool instantPayment, V2OrderInitiationStatus statusV2, Option<long?> accountId = default, Option<string?> iban = default, Option<string?> bankMessage = default, Option<DateTime?> requestDate = default, Option<DateTime?> executionDate = default, Option<DateOnly?> instructedExecutionDate = default, Option<string?> msgId = default)
+        {
+            Id = id;
+            BankId = bankId;
+            Type = type;
+            Amount = amount;
+            OrderCount = orderCount;
+            Status = status;
+            InstantPayment = instantPayment;
+            StatusV2 = statusV2;
+            AccountIdOption = accountId;
+            IbanOption = iban;
+            BankMessageOption = bankMessage;
+            RequestDateOption = requestDate;
+            ExecutionDateOption = executionDate;
+            InstructedExecutionDateOption = instructedExecutionDate;
+            MsgIdOption = msgId;
+        }
+
+        /// <summary>
+        /// Gets or sets the Id
+        /// </summary>
+        [JsonPropertyName("id")]
+        public long Id { get; set; }
+
+        /// <summary>
+        /// Gets or sets the BankId
+        /// </summary>
+        [JsonPropertyName("bankId")]
+        public long BankId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Type
+        /// </summary>
+        [JsonPropertyName("type")]
+        public PaymentType Type { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Amount
+        /// </summary>
+        [JsonPropertyName("amount")]
+        public decimal Amount { get; set; }
+
+        /// <summary>
+        /// Gets or sets the OrderCount
+        /// </summary>
+        [JsonPropertyName("orderCount")]
+        public int OrderCount { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Status
+        /// </summary>
+        [JsonPropertyName("status")]
+        public OrderInitiationStatus Status { get; set; }
+
+        /// <summary>
+        /// Gets or sets the InstantPayment
+        /// </summary>
+        [JsonPropertyName("instantPayment")]
+        public bool InstantPayment { get; set; }
+
+        /// <summary>
+        /// Gets or sets the StatusV2
+        /// </summary>
+        [JsonPropertyName("statusV2")]
+        public V2OrderInitiationStatus StatusV2 { get; set; }
+
+        /// <summary>
+        /// Used to track the state of AccountId
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<long?> AccountIdOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the AccountId
+        /// </summary>
+        [JsonPropertyName("accountId")]
+        public long? AccountId { get { return this.AccountIdOption; } set { this.AccountIdOption = new Option<long?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Iban
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> IbanOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Iban
+        /// </summary>
+        [JsonPropertyName("iban")]
+        public string? Iban { get { return this.IbanOption; } set { this.IbanOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of BankMessage
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> BankMessageOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the BankMessage
+        /// </summary>
+        [JsonPropertyName("bankMessage")]
+        public string? BankMessage { get { return this.BankMessageOption; } set { this.BankMessageOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of RequestDate
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<DateTime?> RequestDateOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the RequestDate
+        /// </summary>
+        [JsonPropertyName("requestDate")]
+        public DateTime? RequestDate { get { return this.RequestDateOption; } set { this.RequestDateOption = new Option<DateTime?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of ExecutionDate
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<DateTime?> ExecutionDateOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the ExecutionDate
+        /// </summary>
+        [JsonPropertyName("executionDate")]
+        public DateTime? ExecutionDate { get { return this.ExecutionDateOption; } set { this.ExecutionDateOption = new Option<DateTime?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of InstructedExecutionDate
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<DateOnly?> InstructedExecutionDateOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the InstructedExecutionDate
+        /// </summary>
+        [JsonPropertyName("instructedExecutionDate")]
+        public DateOnly? InstructedExecutionDate { get { return this.InstructedExecutionDateOption; } set { this.InstructedExecutionDateOption = new Option<DateOnly?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of MsgId
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> MsgIdOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the MsgId
+        /// </summary>
+        [JsonPropertyName("msgId")]
+        public string? MsgId { get { return this.MsgIdOption; } set { this.MsgIdOption = new Option<string?>(value); } }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="Payment"/>
     /// </summary>
     public class PaymentJsonConverter : JsonConverter<Payment>

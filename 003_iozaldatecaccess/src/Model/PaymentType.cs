@@ -10,6 +10,17 @@ using System.Text.Json.Serialization;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// PaymentType
+    /// </summary>
+    [System.Diagnostics.CodeAnalysis.SuppressMessage("ReSharper", "RedundantNameQualifier")]
+    public enum PaymentType
+    {
+        MONEYTRANSFER = 1,
+
+        DIRECTDEBIT = 2
+    }
+
+    /// <summary>
     /// Converts <see cref="PaymentType"/> to and from its JSON value
     /// </summary>
     public static class PaymentTypeValueConverter

@@ -4,6 +4,246 @@ using System.Text.Json.Serialization;
 namespace io.zaldatec.access.Model;
 
 /// <summary>
+/// Security
+/// </summary>
+[JsonConverter(typeof(SecurityJsonConverter))]
+public class Security
+{
+    /// <summary>
+    /// Initializes a new instance of the <see cref="Security" /> class.
+    /// </summary>
+    /// <param name="id">id (required).</param>
+    /// <param name="accountId">accountId (required).</param>
+    /// <param name="name">name</param>
+    /// <param name="isin">isin</param>
+    /// <param name="wkn">wkn</param>
+    /// <param name="quote">quote</param>
+    /// <param name="quoteCurrency">quoteCurrency</param>
+    /// <param name="quoteType">quoteType</param>
+    /// <param name="quoteDate">quoteDate</param>
+    /// <param name="quantityNominal">quantityNominal</param>
+    /// <param name="quantityNominalType">quantityNominalType</param>
+    /// <param name="marketValue">marketValue</param>
+    /// <param name="marketValueCurrency">marketValueCurrency</param>
+    /// <param name="entryQuote">entryQuote</param>
+    /// <param name="entryQuoteCurrency">entryQuoteCurrency</param>
+    /// <param name="profitOrLoss">profitOrLoss</param>
+    public Security(long id, long accountId, io.zaldatec.common.Client.Option<string?> name = default, io.zaldatec.common.Client.Option<string?> isin = default, io.zaldatec.common.Client.Option<string?> wkn = default, io.zaldatec.common.Client.Option<decimal?> quote = default, io.zaldatec.common.Client.Option<string?> quoteCurrency = default, io.zaldatec.common.Client.Option<SecurityPositionQuoteType?> quoteType = default, io.zaldatec.common.Client.Option<DateTime?> quoteDate = default, io.zaldatec.common.Client.Option<decimal?> quantityNominal = default, io.zaldatec.common.Client.Option<SecurityPositionQuantityNominalType?> quantityNominalType = default, io.zaldatec.common.Client.Option<decimal?> marketValue = default, io.zaldatec.common.Client.Option<string?> marketValueCurrency = default, io.zaldatec.common.Client.Option<decimal?> entryQuote = default, io.zaldatec.common.Client.Option<string?> entryQuoteCurrency = default, io.zaldatec.common.Client.Option<decimal?> profitOrLoss = default)
+    {
+        Id = id;
+        AccountId = accountId;
+        NameOption = name;
+        IsinOption = isin;
+        WknOption = wkn;
+        QuoteOption = quote;
+        QuoteCurrencyOption = quoteCurrency;
+        QuoteTypeOption = quoteType;
+        QuoteDateOption = quoteDate;
+        QuantityNominalOption = quantityNominal;
+        QuantityNominalTypeOption = quantityNominalType;
+        MarketValueOption = marketValue;
+        MarketValueCurrencyOption = marketValueCurrency;
+        EntryQuoteOption = entryQuote;
+        EntryQuoteCurrencyOption = entryQuoteCurrency;
+        ProfitOrLossOption = profitOrLoss;
+    }
+
+    /// <summary>
+    /// Gets or sets the Id
+    /// </summary>
+    [JsonPropertyName("id")]
+    public long Id { get; set; }
+
+    /// <summary>
+    /// Gets or sets the AccountId
+    /// </summary>
+    [JsonPropertyName("accountId")]
+    public long AccountId { get; set; }
+
+    /// <summary>
+    /// Used to track the state of Name
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public io.zaldatec.common.Client.Option<string?> NameOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the Name
+    /// </summary>
+    [JsonPropertyName("name")]
+    public string? Name { get { return this.NameOption; } set { this.NameOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of Isin
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public io.zaldatec.common.Client.Option<string?> IsinOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the Isin
+    /// </summary>
+    [JsonPropertyName("isin")]
+    public string? Isin { get { return this.IsinOption; } set { this.IsinOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of Wkn
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public io.zaldatec.common.Client.Option<string?> WknOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the Wkn
+    /// </summary>
+    [JsonPropertyName("wkn")]
+    public string? Wkn { get { return this.WknOption; } set { this.WknOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of Quote
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public io.zaldatec.common.Client.Option<decimal?> QuoteOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the Quote
+    /// </summary>
+    [JsonPropertyName("quote")]
+    public decimal? Quote { get { return this.QuoteOption; } set { this.QuoteOption = new io.zaldatec.common.Client.Option<decimal?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of QuoteCurrency
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public io.zaldatec.common.Client.Option<string?> QuoteCurrencyOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the QuoteCurrency
+    /// </summary>
+    [JsonPropertyName("quoteCurrency")]
+    public string? QuoteCurrency { get { return this.QuoteCurrencyOption; } set { this.QuoteCurrencyOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of QuoteType
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public io.zaldatec.common.Client.Option<SecurityPositionQuoteType?> QuoteTypeOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the QuoteType
+    /// </summary>
+    [JsonPropertyName("quoteType")]
+    public SecurityPositionQuoteType? QuoteType { get { return this.QuoteTypeOption; } set { this.QuoteTypeOption = new io.zaldatec.common.Client.Option<SecurityPositionQuoteType?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of QuoteDate
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public io.zaldatec.common.Client.Option<DateTime?> QuoteDateOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the QuoteDate
+    /// </summary>
+    [JsonPropertyName("quoteDate")]
+    public DateTime? QuoteDate { get { return this.QuoteDateOption; } set { this.QuoteDateOption = new io.zaldatec.common.Client.Option<DateTime?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of QuantityNominal
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public io.zaldatec.common.Client.Option<decimal?> QuantityNominalOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the QuantityNominal
+    /// </summary>
+    [JsonPropertyName("quantityNominal")]
+    public decimal? QuantityNominal { get { return this.QuantityNominalOption; } set { this.QuantityNominalOption = new io.zaldatec.common.Client.Option<decimal?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of QuantityNominalType
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public io.zaldatec.common.Client.Option<SecurityPositionQuantityNominalType?> QuantityNominalTypeOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the QuantityNominalType
+    /// </summary>
+    [JsonPropertyName("quantityNominalType")]
+    public SecurityPositionQuantityNominalType? QuantityNominalType { get { return this.QuantityNominalTypeOption; } set { this.QuantityNominalTypeOption = new io.zaldatec.common.Client.Option<SecurityPositionQuantityNominalType?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of MarketValue
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public io.zaldatec.common.Client.Option<decimal?> MarketValueOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the MarketValue
+    /// </summary>
+    [JsonPropertyName("marketValue")]
+    public decimal? MarketValue { get { return this.MarketValueOption; } set { this.MarketValueOption = new io.zaldatec.common.Client.Option<decimal?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of MarketValueCurrency
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public io.zaldatec.common.Client.Option<string?> MarketValueCurrencyOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the MarketValueCurrency
+    /// </summary>
+    [JsonPropertyName("marketValueCurrency")]
+    public string? MarketValueCurrency { get { return this.MarketValueCurrencyOption; } set { this.MarketValueCurrencyOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of EntryQuote
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public io.zaldatec.common.Client.Option<decimal?> EntryQuoteOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the EntryQuote
+    /// </summary>
+    [JsonPropertyName("entryQuote")]
+    public decimal? EntryQuote { get { return this.EntryQuoteOption; } set { this.EntryQuoteOption = new io.zaldatec.common.Client.Option<decimal?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of EntryQuoteCurrency
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public io.zaldatec.common.Client.Option<string?> EntryQuoteCurrencyOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the EntryQuoteCurrency
+    /// </summary>
+    [JsonPropertyName("entryQuoteCurrency")]
+    public string? EntryQuoteCurrency { get { return this.EntryQuoteCurrencyOption; } set { this.EntryQuoteCurrencyOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+
+    /// <summary>
+    /// Used to track the state of ProfitOrLoss
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public io.zaldatec.common.Client.Option<decimal?> ProfitOrLossOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the ProfitOrLoss
+    /// </summary>
+    [JsonPropertyName("profitOrLoss")]
+    public decimal? ProfitOrLoss { get { return this.ProfitOrLossOption; } set { this.ProfitOrLossOption = new io.zaldatec.common.Client.Option<decimal?>(value); } }
+}
+
+/// <summary>
 /// A Json converter for type <see cref="Security" />
 /// </summary>
 public class SecurityJsonConverter : JsonConverter<Security>

@@ -4,6 +4,17 @@ using System.Text.Json.Serialization;
 namespace io.zaldatec.access.Model;
 
 /// <summary>
+/// SecurityPositionQuantityNominalType
+/// </summary>
+[System.Diagnostics.CodeAnalysis.SuppressMessage("ReSharper", "RedundantNameQualifier")]
+public enum SecurityPositionQuantityNominalType
+{
+    UNIT = 1,
+
+    FAMT = 2
+}
+
+/// <summary>
 /// A Json converter for type <see cref="SecurityPositionQuantityNominalType" />
 /// </summary>
 public static class SecurityPositionQuantityNominalTypeValueConverter

@@ -8,6 +8,17 @@ using System.Text.Json;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// SecurityPositionQuoteType
+    /// </summary>
+    [System.Diagnostics.CodeAnalysis.SuppressMessage("ReSharper", "RedundantNameQualifier")]
+    public enum SecurityPositionQuoteType
+    {
+        ACTU = 1,
+
+        PERC = 2
+    }
+
+    /// <summary>
     /// Converts JSON strings to/from instances of <see cref="SecurityPositionQuoteType" />.
     /// </summary>
     public class SecurityPositionQuoteTypeJsonConverter : JsonConverter<SecurityPositionQuoteType>

@@ -7,6 +7,28 @@ using System.Text.Json.Serialization;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// SplitTransactionsParams
+    /// </summary>
+    [JsonConverter(typeof(SplitTransactionsParamsJsonConverter))]
+    public class SplitTransactionsParams
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SplitTransactionsParams" /> class.
+        /// </summary>
+        /// <param name="subTransactions">subTransactions (required).</param>
+        public SplitTransactionsParams(List<SubTransactionParams> subTransactions)
+        {
+            SubTransactions = subTransactions;
+        }
+
+        /// <summary>
+        /// Gets or sets the SubTransactions
+        /// </summary>
+        [JsonPropertyName("subTransactions")]
+        public List<SubTransactionParams> SubTransactions { get; set; }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="SplitTransactionsParams" />
     /// </summary>
     public class SplitTransactionsParamsJsonConverter : JsonConverter<SplitTransactionsParams>

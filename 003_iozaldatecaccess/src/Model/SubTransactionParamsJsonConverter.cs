@@ -7,6 +7,148 @@ using System.Text.Json.Serialization;
 namespace io.zaldatec.access.Model
 { 
     /// <summary>
+    /// SubTransactionParams
+    /// </summary>
+    [JsonConverter(typeof(SubTransactionParamsJsonConverter))]
+    public class SubTransactionParams
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SubTransactionParams" /> class.
+        /// </summary>
+        /// <param name="amount">amount (required).</param>
+        /// <param name="categoryId">categoryId</param>
+        /// <param name="purpose">purpose</param>
+        /// <param name="counterpart">counterpart</param>
+        /// <param name="counterpartAccountNumber">counterpartAccountNumber</param>
+        /// <param name="counterpartIban">counterpartIban</param>
+        /// <param name="counterpartBic">counterpartBic</param>
+        /// <param name="counterpartBlz">counterpartBlz</param>
+        /// <param name="labelIds">labelIds</param>
+        public SubTransactionParams(decimal amount, io.zaldatec.common.Client.Option<long?> categoryId = default, io.zaldatec.common.Client.Option<string?> purpose = default, io.zaldatec.common.Client.Option<string?> counterpart = default, io.zaldatec.common.Client.Option<string?> counterpartAccountNumber = default, io.zaldatec.common.Client.Option<string?> counterpartIban = default, io.zaldatec.common.Client.Option<string?> counterpartBic = default, io.zaldatec.common.Client.Option<string?> counterpartBlz = default, io.zaldatec.common.Client.Option<List<long>?> labelIds = default)
+        {
+            Amount = amount;
+            CategoryIdOption = categoryId;
+            PurposeOption = purpose;
+            CounterpartOption = counterpart;
+            CounterpartAccountNumberOption = counterpartAccountNumber;
+            CounterpartIbanOption = counterpartIban;
+            CounterpartBicOption = counterpartBic;
+            CounterpartBlzOption = counterpartBlz;
+            LabelIdsOption = labelIds;
+        }
+
+        /// <summary>
+        /// Gets or sets the Amount
+        /// </summary>
+        [JsonPropertyName("amount")]
+        public decimal Amount { get; set; }
+
+        /// <summary>
+        /// Used to track the state of CategoryId
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public io.zaldatec.common.Client.Option<long?> CategoryIdOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CategoryId
+        /// </summary>
+        [JsonPropertyName("categoryId")]
+        public long? CategoryId { get { return this.CategoryIdOption; } set { this.CategoryIdOption = new io.zaldatec.common.Client.Option<long?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Purpose
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public io.zaldatec.common.Client.Option<string?> PurposeOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Purpose
+        /// </summary>
+        [JsonPropertyName("purpose")]
+        public string? Purpose { get { return this.PurposeOption; } set { this.PurposeOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Counterpart
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public io.zaldatec.common.Client.Option<string?> CounterpartOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Counterpart
+        /// </summary>
+        [JsonPropertyName("counterpart")]
+        public string? Counterpart { get { return this.CounterpartOption; } set { this.CounterpartOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CounterpartAccountNumber
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public io.zaldatec.common.Client.Option<string?> CounterpartAccountNumberOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartAccountNumber
+        /// </summary>
+        [JsonPropertyName("counterpartAccountNumber")]
+        public string? CounterpartAccountNumber { get { return this.CounterpartAccountNumberOption; } set { this.CounterpartAccountNumberOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CounterpartIban
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public io.zaldatec.common.Client.Option<string?> CounterpartIbanOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartIban
+        /// </summary>
+        [JsonPropertyName("counterpartIban")]
+        public string? CounterpartIban { get { return this.CounterpartIbanOption; } set { this.CounterpartIbanOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CounterpartBic
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public io.zaldatec.common.Client.Option<string?> CounterpartBicOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartBic
+        /// </summary>
+        [JsonPropertyName("counterpartBic")]
+        public string? CounterpartBic { get { return this.CounterpartBicOption; } set { this.CounterpartBicOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CounterpartBlz
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public io.zaldatec.common.Client.Option<string?> CounterpartBlzOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartBlz
+        /// </summary>
+        [JsonPropertyName("counterpartBlz")]
+        public string? CounterpartBlz { get { return this.CounterpartBlzOption; } set { this.CounterpartBlzOption = new io.zaldatec.common.Client.Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of LabelIds
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public io.zaldatec.common.Client.Option<List<long>?> LabelIdsOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the LabelIds
+        /// </summary>
+        [JsonPropertyName("labelIds")]
+        public List<long>? LabelIds { get { return this.LabelIdsOption; } set { this.LabelIdsOption = new io.zaldatec.common.Client.Option<List<long>?>(value); } }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="SubTransactionParams" />
     /// </summary>
     public class SubTransactionParamsJsonConverter : JsonConverter<SubTransactionParams>

@@ -8,6 +8,60 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model
 { 
     /// <summary>
+    /// TppCertificate
+    /// </summary>
+    [JsonConverter(typeof(TppCertificateJsonConverter))]
+    public class TppCertificate
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TppCertificate" /> class.
+        /// </summary>
+        /// <param name="id">id (required).</param>
+        /// <param name="certificateType">certificateType (required).</param>
+        /// <param name="label">label (required).</param>
+        /// <param name="validFrom">validFrom (required).</param>
+        /// <param name="validUntil">validUntil (required).</param>
+        public TppCertificate(long id, TppCertificateType certificateType, string label, DateOnly validFrom, DateOnly validUntil)
+        {
+            Id = id;
+            CertificateType = certificateType;
+            Label = label;
+            ValidFrom = validFrom;
+            ValidUntil = validUntil;
+        }
+
+        /// <summary>
+        /// Gets or sets the Id
+        /// </summary>
+        [JsonPropertyName("id")]
+        public long Id { get; set; }
+
+        /// <summary>
+        /// Gets or sets the CertificateType
+        /// </summary>
+        [JsonPropertyName("certificateType")]
+        public TppCertificateType CertificateType { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Label
+        /// </summary>
+        [JsonPropertyName("label")]
+        public string Label { get; set; }
+
+        /// <summary>
+        /// Gets or sets the ValidFrom
+        /// </summary>
+        [JsonPropertyName("validFrom")]
+        public DateOnly ValidFrom { get; set; }
+
+        /// <summary>
+        /// Gets or sets the ValidUntil
+        /// </summary>
+        [JsonPropertyName("validUntil")]
+        public DateOnly ValidUntil { get; set; }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="TppCertificate" />
     /// </summary>
     public class TppCertificateJsonConverter : JsonConverter<TppCertificate>

@@ -10,6 +10,112 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// TppCertificateParams
+    /// </summary>
+    [JsonConverter(typeof(TppCertificateParamsJsonConverter))]
+    public class TppCertificateParams
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TppCertificateParams" /> class.
+        /// </summary>
+        /// <param name="type">type (required).</param>
+        /// <param name="publicKey">publicKey (required).</param>
+        /// <param name="privateKey">privateKey (required).</param>
+        /// <param name="label">label (required).</param>
+        /// <param name="passphrase">passphrase</param>
+        /// <param name="caPublicKey">caPublicKey</param>
+        /// <param name="validFromDate">validFromDate</param>
+        /// <param name="validUntilDate">validUntilDate</param>
+        public TppCertificateParams(TppCertificateType type, string publicKey, string privateKey, string label, Option<string?> passphrase = default, Option<string?> caPublicKey = default, Option<DateOnly?> validFromDate = default, Option<DateOnly?> validUntilDate = default)
+        {
+            Type = type;
+            PublicKey = publicKey;
+            PrivateKey = privateKey;
+            Label = label;
+            PassphraseOption = passphrase;
+            CaPublicKeyOption = caPublicKey;
+            ValidFromDateOption = validFromDate;
+            ValidUntilDateOption = validUntilDate;
+        }
+
+        /// <summary>
+        /// Gets or sets the Type
+        /// </summary>
+        [JsonPropertyName("type")]
+        public TppCertificateType Type { get; set; }
+
+        /// <summary>
+        /// Gets or sets the PublicKey
+        /// </summary>
+        [JsonPropertyName("publicKey")]
+        public string PublicKey { get; set; }
+
+        /// <summary>
+        /// Gets or sets the PrivateKey
+        /// </summary>
+        [JsonPropertyName("privateKey")]
+        public string PrivateKey { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Label
+        /// </summary>
+        [JsonPropertyName("label")]
+        public string Label { get; set; }
+
+        /// <summary>
+        /// Used to track the state of Passphrase
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> PassphraseOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Passphrase
+        /// </summary>
+        [JsonPropertyName("passphrase")]
+        public string? Passphrase { get { return this.PassphraseOption; } set { this.PassphraseOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CaPublicKey
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> CaPublicKeyOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CaPublicKey
+        /// </summary>
+        [JsonPropertyName("caPublicKey")]
+        public string? CaPublicKey { get { return this.CaPublicKeyOption; } set { this.CaPublicKeyOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of ValidFromDate
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<DateOnly?> ValidFromDateOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the ValidFromDate
+        /// </summary>
+        [JsonPropertyName("validFromDate")]
+        public DateOnly? ValidFromDate { get { return this.ValidFromDateOption; } set { this.ValidFromDateOption = new Option<DateOnly?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of ValidUntilDate
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<DateOnly?> ValidUntilDateOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the ValidUntilDate
+        /// </summary>
+        [JsonPropertyName("validUntilDate")]
+        public DateOnly? ValidUntilDate { get { return this.ValidUntilDateOption; } set { this.ValidUntilDateOption = new Option<DateOnly?>(value); } }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="TppCertificateParams"/>
     /// </summary>
     public class TppCertificateParamsJsonConverter : JsonConverter<TppCertificateParams>

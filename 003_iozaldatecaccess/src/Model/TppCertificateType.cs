@@ -9,6 +9,17 @@ using static System.Runtime.InteropServices.JavaScript.JSType;
 namespace io.zaldatec.access.Model;
 
 /// <summary>
+/// TppCertificateType
+/// </summary>
+[SuppressMessage("ReSharper", "RedundantNameQualifier")]
+public enum TppCertificateType
+{
+    QWAC = 1,
+
+    QSEALC = 2
+}
+
+/// <summary>
 /// Converts <see cref="TppCertificateType"/> to and from the JSON value
 /// </summary>
 public static class TppCertificateTypeValueConverter

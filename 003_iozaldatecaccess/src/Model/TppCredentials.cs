@@ -10,6 +10,67 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// TppCredentials
+    /// </summary>
+    [JsonConverter(typeof(TppCredentialsJsonConverter))]
+    public class TppCredentials
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TppCredentials" /> class.
+        /// </summary>
+        /// <param name="id">id (required).</param>
+        /// <param name="label">label (required).</param>
+        /// <param name="tppAuthenticationGroupId">tppAuthenticationGroupId (required).</param>
+        /// <param name="validFrom">validFrom (required).</param>
+        /// <param name="validUntil">validUntil</param>
+        public TppCredentials(long id, string label, long tppAuthenticationGroupId, DateOnly validFrom, Option<DateOnly?> validUntil = default)
+        {
+            Id = id;
+            Label = label;
+            TppAuthenticationGroupId = tppAuthenticationGroupId;
+            ValidFrom = validFrom;
+            ValidUntilOption = validUntil;
+        }
+
+        /// <summary>
+        /// Gets or sets the Id
+        /// </summary>
+        [JsonPropertyName("id")]
+        public long Id { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Label
+        /// </summary>
+        [JsonPropertyName("label")]
+        public string Label { get; set; }
+
+        /// <summary>
+        /// Gets or sets the TppAuthenticationGroupId
+        /// </summary>
+        [JsonPropertyName("tppAuthenticationGroupId")]
+        public long TppAuthenticationGroupId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the ValidFrom
+        /// </summary>
+        [JsonPropertyName("validFrom")]
+        public DateOnly ValidFrom { get; set; }
+
+        /// <summary>
+        /// Used to track the state of ValidUntil
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<DateOnly?> ValidUntilOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the ValidUntil
+        /// </summary>
+        [JsonPropertyName("validUntil")]
+        public DateOnly? ValidUntil { get { return this.ValidUntilOption; } set { this.ValidUntilOption = new Option<DateOnly?>(value); } }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="TppCredentials"/>
     /// </summary>
     public class TppCredentialsJsonConverter : JsonConverter<TppCredentials>

@@ -6,6 +6,141 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// TrainCategorizationTransactionData
+    /// </summary>
+    [JsonConverter(typeof(TrainCategorizationTransactionDataJsonConverter))]
+    public class TrainCategorizationTransactionData
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TrainCategorizationTransactionData" /> class.
+        /// </summary>
+        /// <param name="accountTypeId">accountTypeId (required).</param>
+        /// <param name="amount">amount (required).</param>
+        /// <param name="purpose">purpose</param>
+        /// <param name="counterpart">counterpart</param>
+        /// <param name="counterpartIban">counterpartIban</param>
+        /// <param name="counterpartAccountNumber">counterpartAccountNumber</param>
+        /// <param name="counterpartBlz">counterpartBlz</param>
+        /// <param name="counterpartBic">counterpartBic</param>
+        /// <param name="mcCode">mcCode</param>
+        public TrainCategorizationTransactionData(long accountTypeId, decimal amount, Option<string?> purpose = default, Option<string?> counterpart = default, Option<string?> counterpartIban = default, Option<string?> counterpartAccountNumber = default, Option<string?> counterpartBlz = default, Option<string?> counterpartBic = default, Option<string?> mcCode = default)
+        {
+            AccountTypeId = accountTypeId;
+            Amount = amount;
+            PurposeOption = purpose;
+            CounterpartOption = counterpart;
+            CounterpartIbanOption = counterpartIban;
+            CounterpartAccountNumberOption = counterpartAccountNumber;
+            CounterpartBlzOption = counterpartBlz;
+            CounterpartBicOption = counterpartBic;
+            McCodeOption = mcCode;
+        }
+
+        /// <summary>
+        /// Gets or sets the AccountTypeId
+        /// </summary>
+        [JsonPropertyName("accountTypeId")]
+        public long AccountTypeId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the Amount
+        /// </summary>
+        [JsonPropertyName("amount")]
+        public decimal Amount { get; set; }
+
+        /// <summary>
+        /// Used to track the state of Purpose
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> PurposeOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Purpose
+        /// </summary>
+        [JsonPropertyName("purpose")]
+        public string? Purpose { get { return this.PurposeOption; } set { this.PurposeOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Counterpart
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> CounterpartOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Counterpart
+        /// </summary>
+        [JsonPropertyName("counterpart")]
+        public string? Counterpart { get { return this.CounterpartOption; } set { this.CounterpartOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CounterpartIban
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> CounterpartIbanOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartIban
+        /// </summary>
+        [JsonPropertyName("counterpartIban")]
+        public string? CounterpartIban { get { return this.CounterpartIbanOption; } set { this.CounterpartIbanOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CounterpartAccountNumber
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> CounterpartAccountNumberOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartAccountNumber
+        /// </summary>
+        [JsonPropertyName("counterpartAccountNumber")]
+        public string? CounterpartAccountNumber { get { return this.CounterpartAccountNumberOption; } set { this.CounterpartAccountNumberOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CounterpartBlz
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> CounterpartBlzOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartBlz
+        /// </summary>
+        [JsonPropertyName("counterpartBlz")]
+        public string? CounterpartBlz { get { return this.CounterpartBlzOption; } set { this.CounterpartBlzOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CounterpartBic
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> CounterpartBicOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CounterpartBic
+        /// </summary>
+        [JsonPropertyName("counterpartBic")]
+        public string? CounterpartBic { get { return this.CounterpartBicOption; } set { this.CounterpartBicOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of McCode
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> McCodeOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the McCode
+        /// </summary>
+        [JsonPropertyName("mcCode")]
+        public string? McCode { get { return this.McCodeOption; } set { this.McCodeOption = new Option<string?>(value); } }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="TrainCategorizationTransactionData" />
     /// </summary>
     public class TrainCategorizationTransactionDataJsonConverter : JsonConverter<TrainCategorizationTransactionData>

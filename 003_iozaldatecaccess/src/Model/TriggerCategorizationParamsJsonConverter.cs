@@ -7,6 +7,35 @@ using System.Text.Json.Serialization;
 namespace io.zaldatec.access.Model;
 
 /// <summary>
+/// TriggerCategorizationParams
+/// </summary>
+[JsonConverter(typeof(TriggerCategorizationParamsJsonConverter))]
+public class TriggerCategorizationParams
+{
+    /// <summary>
+    /// Initializes a new instance of the <see cref="TriggerCategorizationParams" /> class.
+    /// </summary>
+    /// <param name="bankConnectionIds">bankConnectionIds</param>
+    public TriggerCategorizationParams(Option<List<long>?> bankConnectionIds = default)
+    {
+        BankConnectionIdsOption = bankConnectionIds;
+    }
+
+    /// <summary>
+    /// Used to track the state of BankConnectionIds
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<List<long>?> BankConnectionIdsOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the BankConnectionIds
+    /// </summary>
+    [JsonPropertyName("bankConnectionIds")]
+    public List<long>? BankConnectionIds { get { return this.BankConnectionIdsOption; } set { this.BankConnectionIdsOption = new Option<List<long>?>(value); } }
+}
+
+/// <summary>
 /// Defines the <see cref="TriggerCategorizationParamsJsonConverter"/>
 /// </summary>
 public class TriggerCategorizationParamsJsonConverter : JsonConverter<TriggerCategorizationParams>

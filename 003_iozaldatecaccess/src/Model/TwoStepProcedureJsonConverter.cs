@@ -6,6 +6,59 @@ using System.Text.Json.Serialization;
 namespace io.zaldatec.access.Model;
 
 /// <summary>
+/// TwoStepProcedure
+/// </summary>
+[JsonConverter(typeof(TwoStepProcedureJsonConverter))]
+public class TwoStepProcedure
+{
+    /// <summary>
+    /// Initializes a new instance of the <see cref="TwoStepProcedure" /> class.
+    /// </summary>
+    /// <param name="procedureId">procedureId (required).</param>
+    /// <param name="procedureName">procedureName (required).</param>
+    /// <param name="implicitExecute">implicitExecute (required).</param>
+    /// <param name="procedureChallengeType">procedureChallengeType</param>
+    public TwoStepProcedure(string procedureId, string procedureName, bool implicitExecute, Option<string?> procedureChallengeType = default)
+    {
+        ProcedureId = procedureId;
+        ProcedureName = procedureName;
+        ImplicitExecute = implicitExecute;
+        ProcedureChallengeTypeOption = procedureChallengeType;
+    }
+
+    /// <summary>
+    /// Gets or sets the ProcedureId
+    /// </summary>
+    [JsonPropertyName("procedureId")]
+    public string ProcedureId { get; set; }
+
+    /// <summary>
+    /// Gets or sets the ProcedureName
+    /// </summary>
+    [JsonPropertyName("procedureName")]
+    public string ProcedureName { get; set; }
+
+    /// <summary>
+    /// Gets or sets the ImplicitExecute
+    /// </summary>
+    [JsonPropertyName("implicitExecute")]
+    public bool ImplicitExecute { get; set; }
+
+    /// <summary>
+    /// Used to track the state of ProcedureChallengeType
+    /// </summary>
+    [JsonIgnore]
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+    public Option<string?> ProcedureChallengeTypeOption { get; private set; }
+
+    /// <summary>
+    /// Gets or sets the ProcedureChallengeType
+    /// </summary>
+    [JsonPropertyName("procedureChallengeType")]
+    public string? ProcedureChallengeType { get { return this.ProcedureChallengeTypeOption; } set { this.ProcedureChallengeTypeOption = new Option<string?>(value); } }
+}
+
+/// <summary>
 /// Defines the <see cref="TwoStepProcedureJsonConverter"/>
 /// </summary>
 public class TwoStepProcedureJsonConverter : JsonConverter<TwoStepProcedure>

@@ -7,6 +7,186 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// UpdateBankConnectionParams
+    /// </summary>
+    [JsonConverter(typeof(UpdateBankConnectionParamsJsonConverter))]
+    public class UpdateBankConnectionParams
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="UpdateBankConnectionParams" /> class.
+        /// </summary>
+        /// <param name="bankConnectionId">bankConnectionId (required).</param>
+        /// <param name="bankingInterface">bankingInterface (required).</param>
+        /// <param name="loginCredentials">loginCredentials</param>
+        /// <param name="storeSecrets">storeSecrets</param>
+        /// <param name="importNewAccounts">importNewAccounts</param>
+        /// <param name="skipBalancesDownload">skipBalancesDownload</param>
+        /// <param name="skipPositionsDownload">skipPositionsDownload</param>
+        /// <param name="loadOwnerData">loadOwnerData</param>
+        /// <param name="accountTypes">accountTypes</param>
+        /// <param name="accountReferences">accountReferences</param>
+        /// <param name="redirectUrl">redirectUrl</param>
+        /// <param name="multiStepAuthentication">multiStepAuthentication</param>
+        public UpdateBankConnectionParams(long bankConnectionId, BankingInterface bankingInterface, Option<List<LoginCredential>?> loginCredentials = default, Option<bool?> storeSecrets = default, Option<bool?> importNewAccounts = default, Option<bool?> skipBalancesDownload = default, Option<bool?> skipPositionsDownload = default, Option<bool?> loadOwnerData = default, Option<List<AccountType>?> accountTypes = default, Option<List<AccountReference>?> accountReferences = default, Option<string?> redirectUrl = default, Option<MultiStepAuthenticationCallback?> multiStepAuthentication = default)
+        {
+            BankConnectionId = bankConnectionId;
+            BankingInterface = bankingInterface;
+            LoginCredentialsOption = loginCredentials;
+            StoreSecretsOption = storeSecrets;
+            ImportNewAccountsOption = importNewAccounts;
+            SkipBalancesDownloadOption = skipBalancesDownload;
+            SkipPositionsDownloadOption = skipPositionsDownload;
+            LoadOwnerDataOption = loadOwnerData;
+            AccountTypesOption = accountTypes;
+            AccountReferencesOption = accountReferences;
+            RedirectUrlOption = redirectUrl;
+            MultiStepAuthenticationOption = multiStepAuthentication;
+        }
+
+        /// <summary>
+        /// Gets or sets the BankConnectionId
+        /// </summary>
+        [JsonPropertyName("bankConnectionId")]
+        public long BankConnectionId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the BankingInterface
+        /// </summary>
+        [JsonPropertyName("bankingInterface")]
+        public BankingInterface BankingInterface { get; set; }
+
+        /// <summary>
+        /// Used to track the state of LoginCredentials
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<List<LoginCredential>?> LoginCredentialsOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the LoginCredentials
+        /// </summary>
+        [JsonPropertyName("loginCredentials")]
+        public List<LoginCredential>? LoginCredentials { get { return this.LoginCredentialsOption; } set { this.LoginCredentialsOption = new Option<List<LoginCredential>?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of StoreSecrets
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<bool?> StoreSecretsOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the StoreSecrets
+        /// </summary>
+        [JsonPropertyName("storeSecrets")]
+        public bool? StoreSecrets { get { return this.StoreSecretsOption; } set { this.StoreSecretsOption = new Option<bool?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of ImportNewAccounts
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<bool?> ImportNewAccountsOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the ImportNewAccounts
+        /// </summary>
+        [JsonPropertyName("importNewAccounts")]
+        public bool? ImportNewAccounts { get { return this.ImportNewAccountsOption; } set { this.ImportNewAccountsOption = new Option<bool?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of SkipBalancesDownload
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<bool?> SkipBalancesDownloadOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the SkipBalancesDownload
+        /// </summary>
+        [JsonPropertyName("skipBalancesDownload")]
+        public bool? SkipBalancesDownload { get { return this.SkipBalancesDownloadOption; } set { this.SkipBalancesDownloadOption = new Option<bool?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of SkipPositionsDownload
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<bool?> SkipPositionsDownloadOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the SkipPositionsDownload
+        /// </summary>
+        [JsonPropertyName("skipPositionsDownload")]
+        public bool? SkipPositionsDownload { get { return this.SkipPositionsDownloadOption; } set { this.SkipPositionsDownloadOption = new Option<bool?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of LoadOwnerData
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<bool?> LoadOwnerDataOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the LoadOwnerData
+        /// </summary>
+        [JsonPropertyName("loadOwnerData")]
+        public bool? LoadOwnerData { get { return this.LoadOwnerDataOption; } set { this.LoadOwnerDataOption = new Option<bool?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of AccountTypes
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<List<AccountType>?> AccountTypesOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the AccountTypes
+        /// </summary>
+        [JsonPropertyName("accountTypes")]
+        public List<AccountType>? AccountTypes { get { return this.AccountTypesOption; } set { this.AccountTypesOption = new Option<List<AccountType>?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of AccountReferences
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<List<AccountReference>?> AccountReferencesOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the AccountReferences
+        /// </summary>
+        [JsonPropertyName("accountReferences")]
+        public List<AccountReference>? AccountReferences { get { return this.AccountReferencesOption; } set { this.AccountReferencesOption = new Option<List<AccountReference>?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of RedirectUrl
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<string?> RedirectUrlOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the RedirectUrl
+        /// </summary>
+        [JsonPropertyName("redirectUrl")]
+        public string? RedirectUrl { get { return this.RedirectUrlOption; } set { this.RedirectUrlOption = new Option<string?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of MultiStepAuthentication
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<MultiStepAuthenticationCallback?> MultiStepAuthenticationOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the MultiStepAuthentication
+        /// </summary>
+        [JsonPropertyName("multiStepAuthentication")]
+        public MultiStepAuthenticationCallback? MultiStepAuthentication { get { return this.MultiStepAuthenticationOption; } set { this.MultiStepAuthenticationOption = new Option<MultiStepAuthenticationCallback?>(value); } }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="UpdateBankConnectionParams" />
     /// </summary>
     public class UpdateBankConnectionParamsJsonConverter : JsonConverter<UpdateBankConnectionParams>

@@ -7,6 +7,125 @@ using io.zaldatec.common.Client;
 namespace io.zaldatec.access.Model
 {
     /// <summary>
+    /// UpdateMultipleTransactionsParams
+    /// </summary>
+    [JsonConverter(typeof(UpdateMultipleTransactionsParamsJsonConverter))]
+    public class UpdateMultipleTransactionsParams
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="UpdateMultipleTransactionsParams" /> class.
+        /// </summary>
+        /// <param name="isNew">isNew</param>
+        /// <param name="isPotentialDuplicate">isPotentialDuplicate</param>
+        /// <param name="categoryId">categoryId</param>
+        /// <param name="trainCategorization">trainCategorization</param>
+        /// <param name="labelIds">labelIds</param>
+        /// <param name="ids">ids</param>
+        /// <param name="accountIds">accountIds</param>
+        public UpdateMultipleTransactionsParams(Option<bool?> isNew = default, Option<bool?> isPotentialDuplicate = default, Option<long?> categoryId = default, Option<bool?> trainCategorization = default, Option<List<long>?> labelIds = default, Option<List<long>?> ids = default, Option<List<long>?> accountIds = default)
+        {
+            IsNewOption = isNew;
+            IsPotentialDuplicateOption = isPotentialDuplicate;
+            CategoryIdOption = categoryId;
+            TrainCategorizationOption = trainCategorization;
+            LabelIdsOption = labelIds;
+            IdsOption = ids;
+            AccountIdsOption = accountIds;
+        }
+
+        /// <summary>
+        /// Used to track the state of IsNew
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<bool?> IsNewOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the IsNew
+        /// </summary>
+        [JsonPropertyName("isNew")]
+        public bool? IsNew { get { return this.IsNewOption; } set { this.IsNewOption = new Option<bool?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of IsPotentialDuplicate
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<bool?> IsPotentialDuplicateOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the IsPotentialDuplicate
+        /// </summary>
+        [JsonPropertyName("isPotentialDuplicate")]
+        public bool? IsPotentialDuplicate { get { return this.IsPotentialDuplicateOption; } set { this.IsPotentialDuplicateOption = new Option<bool?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of CategoryId
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<long?> CategoryIdOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the CategoryId
+        /// </summary>
+        [JsonPropertyName("categoryId")]
+        public long? CategoryId { get { return this.CategoryIdOption; } set { this.CategoryIdOption = new Option<long?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of TrainCategorization
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<bool?> TrainCategorizationOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the TrainCategorization
+        /// </summary>
+        [JsonPropertyName("trainCategorization")]
+        public bool? TrainCategorization { get { return this.TrainCategorizationOption; } set { this.TrainCategorizationOption = new Option<bool?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of LabelIds
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<List<long>?> LabelIdsOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the LabelIds
+        /// </summary>
+        [JsonPropertyName("labelIds")]
+        public List<long>? LabelIds { get { return this.LabelIdsOption; } set { this.LabelIdsOption = new Option<List<long>?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of Ids
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<List<long>?> IdsOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the Ids
+        /// </summary>
+        [JsonPropertyName("ids")]
+        public List<long>? Ids { get { return this.IdsOption; } set { this.IdsOption = new Option<List<long>?>(value); } }
+
+        /// <summary>
+        /// Used to track the state of AccountIds
+        /// </summary>
+        [JsonIgnore]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public Option<List<long>?> AccountIdsOption { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the AccountIds
+        /// </summary>
+        [JsonPropertyName("accountIds")]
+        public List<long>? AccountIds { get { return this.AccountIdsOption; } set { this.AccountIdsOption = new Option<List<long>?>(value); } }
+    }
+
+    /// <summary>
     /// A Json converter for type <see cref="UpdateMultipleTransactionsParams" />
     /// </summary>
     public class UpdateMultipleTransactionsParamsJsonConverter : JsonConverter<UpdateMultipleTransactionsParams>

@@ -1,0 +1,35 @@
+using io.zaldatec.access.Model;
+using io.zaldatec.common.Client;
+
+namespace io.zaldatec.access.Api;
+
+/// <summary>
+/// The response of GetAuthorizedUser.
+/// </summary>
+public interface IGetAuthorizedUserApiResponse :
+    IApiResponse,
+    IOk<User>,
+    IUnauthorized<BadCredentialsError>,
+    IForbidden<ErrorMessage>,
+    IInternalServerError<ErrorMessage>
+{
+    /// <summary>
+    /// Returns true if the response type is <see cref="Ok"/>.
+    /// </summary>
+    public bool IsOk { get; }
+
+    /// <summary>
+    /// Returns true if the response type is <see cref="Unauthorized"/>.
+    /// </summary>
+    public bool IsUnauthorized { get; }
+
+    /// <summary>
+    /// Returns true if the response type is <see cref="Forbidden"/>.
+    /// </summary>
+    public bool IsForbidden { get; }
+
+    /// <summary>
+    /// Returns true if the response type is <see cref="InternalServerError"/>.
+    /// </summary>
+    public bool IsInternalServerError { get; }
+}

@@ -1,0 +1,85 @@
+#nullable enable
+
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using io.zaldatec.common.Client;
+
+namespace io.zaldatec.access.Model
+{
+    /// <summary>
+    /// NotificationRuleList
+    /// </summary>
+    [JsonConverter(typeof(NotificationRuleListJsonConverter))]
+    public class NotificationRuleList
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="NotificationRuleList" /> class.
+        /// </summary>
+        [JsonConstructor]
+        public NotificationRuleList()
+        {
+        }
+    }
+
+    /// <summary>
+    /// A Json converter for type <see cref="NotificationRuleList" />
+    /// </summary>
+    public class NotificationRuleListJsonConverter : JsonConverter<NotificationRuleList>
+    {
+        /// <summary>
+        /// Deserializes json to <see cref="NotificationRuleList" />
+        /// </summary>
+        /// <param name="utf8JsonReader"></param>
+        /// <param name="typeToConvert"></param>
+        /// <param name="jsonSerializerOptions"></param>
+        /// <returns></returns>
+        /// <exception cref="JsonException"></exception>
+        public override NotificationRuleList Read(ref Utf8JsonReader utf8JsonReader, Type typeToConvert, JsonSerializerOptions jsonSerializerOptions)
+        {
+            int currentDepth = utf8JsonReader.CurrentDepth;
+
+            if (utf8JsonReader.TokenType != JsonTokenType.StartObject && utf8JsonReader.TokenType != JsonTokenType.StartArray)
+                throw new JsonException();
+
+            JsonTokenType startingTokenType = utf8JsonReader.TokenType;
+
+            while (utf8JsonReader.Read())
+            {
+                if (startingTokenType == JsonTokenType.StartObject && utf8JsonReader.TokenType == JsonTokenType.EndObject && currentDepth == utf8JsonReader.CurrentDepth)
+                    break;
+
+                if (startingTokenType == JsonTokenType.StartArray && utf8JsonReader.TokenType == JsonTokenType.EndArray && currentDepth == utf8JsonReader.CurrentDepth)
+                    break;
+            }
+
+            return new NotificationRuleList();
+        }
+
+        /// <summary>
+        /// Serializes a <see cref="NotificationRuleList" />
+        /// </summary>
+        /// <param name="writer"></param>
+        /// <param name="notificationRuleList"></param>
+        /// <param name="jsonSerializerOptions"></param>
+        public override void Write(Utf8JsonWriter writer, NotificationRuleList notificationRuleList, JsonSerializerOptions jsonSerializerOptions)
+        {
+            writer.WriteStartObject();
+
+            WriteProperties(writer, notificationRuleList, jsonSerializerOptions);
+            writer.WriteEndObject();
+        }
+
+        /// <summary>
+        /// Serializes the properties of <see cref="NotificationRuleList" />
+        /// </summary>
+        /// <param name="writer"></param>
+        /// <param name="notificationRuleList"></param>
+        /// <param name="jsonSerializerOptions"></param>
+        public void WriteProperties(Utf8JsonWriter writer, NotificationRuleList notificationRuleList, JsonSerializerOptions jsonSerializerOptions)
+        {
+        }
+    }
+}
