@@ -16,7 +16,7 @@ public class TaskResponse : ApiResponse<ITaskResponseData>, ITaskResponse
 public class TaskResponseData : ITaskResponseData
 {
     public TaskType Type { get; set; }
-    public TaskStatus Status { get; set; }
+    public Enums.TaskStatus Status { get; set; }
     public string? Id { get; set; }
     public DateTime CreatedAt { get; set; }
     public TaskPayloadDto? Payload { get; set; }

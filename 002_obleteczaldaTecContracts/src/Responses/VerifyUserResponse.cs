@@ -13,6 +13,7 @@ public class VerifyUserResponse : ApiResponse<IVerifyUserResponseData>, IVerifyU
     /// <param name="xrequestId"></param>
     public VerifyUserResponse(bool isVerified, string xrequestId) : base(xrequestId)
     {
+        Data = new VerifyUserResponseData { IsVerified = isVerified };
     }
 }
 

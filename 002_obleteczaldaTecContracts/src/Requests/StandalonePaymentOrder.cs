@@ -1,0 +1,14 @@
+namespace obletec.zaldaTec.Contracts.Requests;
+
+/// <summary>
+/// One order of a standalone payment web form.
+/// </summary>
+public class StandalonePaymentOrder
+{
+    public Recipient Recipient { get; set; } = null!;
+    public Amount Amount { get; set; } = null!;
+    public List<string>? StructuredRemittanceInformation { get; set; }
+    public string? Purpose { get; set; }
+    public string? SepaPurposeCode { get; set; }
+    public string? EndToEndId { get; set; }
+}
