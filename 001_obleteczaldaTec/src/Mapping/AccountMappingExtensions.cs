@@ -89,7 +89,7 @@ namespace obletec.zaldaTec.Mapping
                 ImportDate = account.ImportDate,
                 BankConnectionId = account.BankConnectionId,
                 AccountNumber = account.AccountNumber,
-                AccountType = account.AccountType,
+                AccountType = (Contracts.Enums.AccountType)account.AccountType,
                 IsNew = account.IsNew,
                 Interfaces = account.Interfaces.Select(c => ToAccountInterfaceDto(c)).ToList(),
                 IsSeized = account.IsSeized,
@@ -110,8 +110,8 @@ namespace obletec.zaldaTec.Mapping
         {
             return new AccountInterfaceDto
             {
-                BankingInterface = iface.BankingInterface,
-                Status = iface.Status,
+                BankingInterface = (Contracts.Enums.BankingInterface)iface.BankingInterface,
+                Status = (Contracts.Enums.AccountStatus)iface.Status,
                 Capabilities = iface.Capabilities != null
                     ? iface.Capabilities.Select(x => (AccountCapability)x).ToList()
                     : new List<AccountCapability>(),
@@ -173,8 +173,8 @@ namespace obletec.zaldaTec.Mapping
                 Url = webFormResponse.Url,
                 CreatedAt = webFormResponse.CreatedAt,
                 ExpiresAt = webFormResponse.ExpiresAt,
-                Status = webFormResponse.Status,
-                Type = webFormResponse.Type,
+                Status = (Contracts.Enums.WebFormStatus)webFormResponse.Status,
+                Type = (Contracts.Enums.WebFormType)webFormResponse.Type,
                 Payload = new obletec.zaldaTec.Contracts.Responses.Payload
                 {
                     BankConnectionId = webFormResponse.Payload.BankConnectionId,

@@ -123,15 +123,15 @@ namespace obletec.zaldaTec.Mapping
         {
             return new BankInterfaceDto
             {
-                BankingInterface = iface.BankingInterface,
+                BankingInterface = (Contracts.Enums.BankingInterface)iface.BankingInterface,
                 LoginCredentials = iface.LoginCredentials?.Select(l => l.ToBankInterfaceLoginFieldDto()).ToList() ?? new List<BankInterfaceLoginFieldDto>(),
-                Properties = iface.Properties?.Select(p => p).ToList() ?? new List<Contracts.Enums.BankInterfaceProperty>(),
+                Properties = iface.Properties?.Select(p => (Contracts.Enums.BankInterfaceProperty)p).ToList() ?? new List<Contracts.Enums.BankInterfaceProperty>(),
                 Health = iface.Health,
                 IsAisSupported = iface.IsAisSupported,
                 IsPisSupported = iface.IsPisSupported,
                 AisCapabilities = iface.AisCapabilities?.ToBankInterfaceAisCapabilitiesDto(),
                 PaymentCapabilities = iface.PaymentCapabilities?.ToBankInterfacePaymentCapabilitiesDto(),
-                AisAccountTypes = iface.AisAccountTypes?.Select(a => a).ToList() ?? new List<Contracts.Enums.AccountType>(),
+                AisAccountTypes = iface.AisAccountTypes?.Select(a => (Contracts.Enums.AccountType)a).ToList() ?? new List<Contracts.Enums.AccountType>(),
                 TppAuthenticationGroup = iface.TppAuthenticationGroup?.ToTppAuthenticationGroupDto(),
                 LoginHint = iface.LoginHint,
                 LastCommunicationAttempt = iface.LastCommunicationAttempt,
@@ -255,10 +255,10 @@ namespace obletec.zaldaTec.Mapping
             return new BankConnectionDto
             {
                 Owners = bankConnection.Owners?.Select(o => ToBankConnectionOwnerDto(o)).ToList() ?? new List<BankConnectionOwnerDto>(),
-                UpdateStatus = bankConnection.UpdateStatus,
+                UpdateStatus = (Contracts.Enums.BankConnectionUpdateStatusEnum)bankConnection.UpdateStatus,
                 AccountIds = bankConnection.AccountIds?.ToList() ?? new List<Int64>(),
                 Bank = ToBankDto(bankConnection.Bank)!,
-                CategorizationStatus = bankConnection.CategorizationStatus,
+                CategorizationStatus = (Contracts.Enums.CategorizationStatus)bankConnection.CategorizationStatus,
                 Id = bankConnection.Id,
                 ImportDate = bankConnection.ImportDate,
                 Interfaces = bankConnection.Interfaces?.Select(i => ToBankConnectionInterfaceDto(i)).ToList() ?? new List<BankConnectionInterfaceDto>(),
@@ -271,7 +271,7 @@ namespace obletec.zaldaTec.Mapping
             return new BankConnectionInterfaceDto
             {
                 AisConsent = bankConnectionInterface.AisConsent != null ? ToBankConsentDto(bankConnectionInterface.AisConsent) : null,
-                BankingInterface = bankConnectionInterface.BankingInterface,
+                BankingInterface = (Contracts.Enums.BankingInterface)bankConnectionInterface.BankingInterface,
                 DefaultTwoStepProcedureId = bankConnectionInterface.DefaultTwoStepProcedureId,
                 LastAutoUpdate = bankConnectionInterface.LastAutoUpdate != null ? ToUpdateResultDto(bankConnectionInterface.LastAutoUpdate) : null,
                 LastManualUpdate = bankConnectionInterface.LastManualUpdate != null ? ToUpdateResultDto(bankConnectionInterface.LastManualUpdate) : null,
@@ -307,8 +307,8 @@ namespace obletec.zaldaTec.Mapping
             return new UpdateResultDto
             {
                 ErrorMessage = updateResult.ErrorMessage,
-                ErrorType = updateResult.ErrorType != null ? updateResult.ErrorType.Value : null,
-                Result = updateResult.Result,
+                ErrorType = updateResult.ErrorType != null ? (Contracts.Enums.ErrorType)updateResult.ErrorType.Value : null,
+                Result = (Contracts.Enums.UpdateResultStatus)updateResult.Result,
                 Timestamp = updateResult.Timestamp
             };
         }
@@ -318,7 +318,7 @@ namespace obletec.zaldaTec.Mapping
             return new BankConsentDto
             {
                 ExpiresAt = bankConsent.ExpiresAt,
-                Status = bankConsent.Status,
+                Status = (Contracts.Enums.BankConsentStatus)bankConsent.Status,
                 SupportsImportNewAccounts = bankConsent.SupportsImportNewAccounts
             };
         }

@@ -27,7 +27,7 @@ public static class CommonMappingExtensions
         return (io.zaldatec.common.Model.Currency)value.Value;
     }
 
-    public static obletec.zaldaTec.Contracts.Enums.Currency? MapToContractCurrency(io.zaldatec.common.Model.Currency? value)
+    public static obletec.zaldaTec.Contracts.Enums.Currency? MapToContractCurrency(this io.zaldatec.common.Model.Currency? value)
     {
         if (value == null) return null;
         // Same numeric cast in reverse; an unknown value yields an undefined enum member rather

@@ -21,8 +21,8 @@ public static class PaymentMappingExtensions
 		return new PaymentDto
 		{
 			Id = payment.Id,
-			Type = payment.Type,
-			StatusV2 = payment.StatusV2,
+			Type = (Contracts.Enums.PaymentType)payment.Type,
+			StatusV2 = (Contracts.Enums.V2OrderInitiationStatus)payment.StatusV2,
 			Amount = payment.Amount,
 			OrderCount = payment.OrderCount,
 			InstantPayment = payment.InstantPayment,

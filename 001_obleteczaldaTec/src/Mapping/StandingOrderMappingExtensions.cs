@@ -32,12 +32,12 @@ public static class StandingOrderMappingExtensions
 						Iban = o.Iban,
 						RequestCompletionDate = o.RequestCompletionDate,
 						RequestDate = o.RequestDate,
-						Status = o.Status,
+						Status = (Contracts.Enums.V2OrderInitiationStatus)o.Status,
 						AccountId = o.AccountId,
 						Amount = o.Amount,
-						Currency = o.Currency,
+						Currency = (Contracts.Enums.Currency)o.Currency,
 						DayOfExecution = o.DayOfExecution,
-						Frequency = o.Frequency,
+						Frequency = (Contracts.Enums.FrequencyEnum)o.Frequency,
 						Id = o.Id,
 						StartDate = o.StartDate
 					}).ToList()
@@ -66,8 +66,8 @@ public static class StandingOrderMappingExtensions
 				StandingOrders = orderResources.StandingOrders?.Count > 0
 					? orderResources.StandingOrders.Select(o => new BankSideStandingOrderDto()
 					{
-						Currency = o.Currency,
-						Frequency = o.Frequency,
+						Currency = (Contracts.Enums.Currency)o.Currency,
+						Frequency = (Contracts.Enums.BgStandingOrderFrequency)o.Frequency,
 						Id = o.Id,
 						AccountId = o.AccountId,
 						ImportDate = o.ImportDate,

@@ -44,8 +44,8 @@ public static class TaskMappingExtensions
 				CreatedAt = task.CreatedAt,
 				Id = task.Id,
 				Payload = task.Payload.ToTaskPayloadDto(),
-				Status = task.Status,
-				Type = task.Type
+				Status = (Contracts.Enums.TaskStatus)task.Status,
+				Type = (Contracts.Enums.TaskType)task.Type
 			}
 		};
 	}
@@ -61,7 +61,7 @@ public static class TaskMappingExtensions
 		{
 			Id = webFormInfo.Id,
 			Url = webFormInfo.Url,
-			Status = webFormInfo.Status
+			Status = (Contracts.Enums.WebFormStatus)webFormInfo.Status
 		};
 	}
 

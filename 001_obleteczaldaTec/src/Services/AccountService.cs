@@ -193,7 +193,7 @@ public class AccountService
         // method cannot clear a name to an empty string.
         var accountParams = new AccountParams(
             name: string.IsNullOrEmpty(request.AccountName) ? new Option<string>() : new Option<string>(request.AccountName),
-            type: request.AccountType.HasValue ? new Option<AccountType?>(request.AccountType.Value) : new Option<AccountType?>(),
+            type: request.AccountType.HasValue ? new Option<AccountType?>((AccountType)request.AccountType.Value) : new Option<AccountType?>(),
             isNew: request.IsNew.HasValue ? new Option<bool?>(request.IsNew.Value) : new Option<bool?>()
         );
 
@@ -393,11 +393,10 @@ public class AccountService
         // Create bank connection update task details using Web Form 2.0 API models
         var bankConnectionUpdateTaskDetails = new io.zaldatec.web_form_20.Model.BankConnectionUpdateTaskDetails(
             bankConnectionId: request.BankConnectionId,
-            isNotInteractive: new Option<bool?>(false), // Default to false
             importNewAccountsMode: new Option<io.zaldatec.web_form_20.Model.BankConnectionUpdateTaskDetails.ImportNewAccountsModeEnum?>(
                 request.ImportNewAccountsMode.HasValue
                     ? (io.zaldatec.web_form_20.Model.BankConnectionUpdateTaskDetails.ImportNewAccountsModeEnum)request.ImportNewAccountsMode.Value
-                    : io.zaldatec.web_form_20.Model.BankConnectionUpdateTaskDetails.ImportNewAccountsModeEnum.DISABLED
+                    : io.zaldatec.web_form_20.Model.BankConnectionUpdateTaskDetails.ImportNewAccountsModeEnum.SKIP
             ),
             accountTypes: request.AccountTypes != null && request.AccountTypes.Any()
                 ? new Option<List<io.zaldatec.web_form_20.Model.WebFormAccountType>>(
@@ -466,7 +465,7 @@ public class AccountService
         // The status is read by fetching the whole web form again, and its current state is mapped
         // into the same response type that creation uses.
         var response = await webFormsApi.GetWebFormAsync(
-            webFormId: request.WebFormId,
+            id: request.WebFormId,
             cancellationToken: token
         );
 
@@ -483,8 +482,7 @@ public class AccountService
             };
         }
 
-        // This mapping is called without the request id, unlike the null branch above.
-        return webForm.ToGetWebFormBankUrlResponse();
+        return webForm.ToGetWebFormBankUrlResponse(xRequestId);
     }
 
     /// <summary>

@@ -77,14 +77,14 @@ namespace obletec.zaldaTec.Services
                     monthlyStatsStartDate: request.MonthlyStatsStartDate is not (null or "") ? new Option<string>(request.MonthlyStatsStartDate) : new Option<string>(),
                     monthlyStatsEndDate: request.MonthlyStatsEndDate is not (null or "") ? new Option<string>(request.MonthlyStatsEndDate) : new Option<string>(),
                     minBankConnectionCountInMonthlyStats: request.MinBankConnectionCountInMonthlyStats is not null ? new Option<int>((int)request.MinBankConnectionCountInMonthlyStats) : new Option<int>(),
-                    id: request.UserId is not (null or "") ? new Option<string>(request.UserId) : new Option<string>(),
+                    userId: request.UserId is not (null or "") ? new Option<string>(request.UserId) : new Option<string>(),
                     isDeleted: request.IsDeleted is not null ? new Option<bool>((bool)request.IsDeleted) : new Option<bool>(),
                     isLocked: request.IsLocked is not null ? new Option<bool>((bool)request.IsLocked) : new Option<bool>(),
                     page: request.Page is not null ? new Option<int>((int)request.Page) : new Option<int>(),
                     perPage: request.PerPage is not null ? new Option<int>((int)request.PerPage) : new Option<int>(),
                     order: request.Order is not null ? new Option<List<string>>(request.Order) : new Option<List<string>>(),
                     xRequestId: new Option<string>(),
-                    token: token);
+                    cancellationToken: token);
 
             // Errors are thrown before the request id is read, so a failed call never reaches the
             // Success = false paths below.

@@ -51,7 +51,7 @@ public class ConfigurationService : IConfigurationService
     public async Task<IClientConfigurationResponse> GetClientConfigurationAsync(CancellationToken token = default)
     {
         var api = GetApiWithDefaultCredentials();
-        var response = await api.GetClientConfigurationAsync(ct: token);
+        var response = await api.GetClientConfigurationAsync(cancellationToken: token);
         // Error statuses throw here, so a null Ok() below means a success status with no
         // configuration body.
         response?.ThrowOnError();

@@ -46,7 +46,7 @@ public class MockupService : IMockupService
         var api = GetApiWithUserToken(request.AuthToken);
         var serviceRequest = request.ToMockBatchUpdateParams();
         // The whole batch goes in a single request.
-        var response = await api.MockBatchUpdateAsync(serviceRequest, ct: token);
+        var response = await api.MockBatchUpdateAsync(serviceRequest, cancellationToken: token);
         response?.ThrowOnError();
         // ThrowOnError has already thrown on error statuses. The null-forgiving access assumes the
         // API never returns a null response; if it did, this would throw NullReferenceException.

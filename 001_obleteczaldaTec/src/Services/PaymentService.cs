@@ -1,5 +1,4 @@
 using obletec.zaldaTec.Authentication;
-using obletec.zaldaTec.Constants;
 using obletec.zaldaTec.Contracts.Responses;
 using obletec.zaldaTec.Infrastructure;
 using obletec.zaldaTec.Mapping;
@@ -106,7 +105,7 @@ namespace obletec.zaldaTec.Services
                 amount: new io.zaldatec.web_form_20.Model.Amount(request.Amount.Value, CommonMappingExtensions.MapToZaldaTecCurrency(request.Amount.Currency)!.Value),
                 recipient: new io.zaldatec.web_form_20.Model.Recipient(request.Recipient.Iban, request.Recipient.Name),
                 startDate: request.StartDate,
-                frequency: request.Frequency,
+                frequency: (io.zaldatec.web_form_20.Model.StandingOrderDetails.FrequencyEnum)request.Frequency,
                 purpose: string.IsNullOrEmpty(request.Purpose) ? default(Option<string>) : new Option<string>(request.Purpose),
                 sepaPurposeCode: string.IsNullOrEmpty(request.SepaPurposeCode) ? default(Option<string>) : new Option<string>(request.SepaPurposeCode),
                 endToEndId: string.IsNullOrEmpty(request.EndToEndId) ? default(Option<string>) : new Option<string>(request.EndToEndId),
@@ -135,7 +134,7 @@ namespace obletec.zaldaTec.Services
             {
                 return new GetWebFormBankUrlResponse(xRequestId) { Success = false };
             }
-            return created.ToGetWebFormBankUrlResponse();
+            return created.ToGetWebFormBankUrlResponse(xRequestId);
         }
 
         /// <summary>
@@ -208,7 +207,7 @@ namespace obletec.zaldaTec.Services
             {
                 return new GetWebFormBankUrlResponse(xRequestId) { Success = false };
             }
-            return created.ToGetWebFormBankUrlResponse();
+            return created.ToGetWebFormBankUrlResponse(xRequestId);
         }
 
         /// <summary>
@@ -280,7 +279,7 @@ namespace obletec.zaldaTec.Services
             {
                 return new GetWebFormBankUrlResponse(xRequestId) { Success = false };
             }
-            return created.ToGetWebFormBankUrlResponse();
+            return created.ToGetWebFormBankUrlResponse(xRequestId);
         }
 
         /// <summary>
@@ -324,8 +323,8 @@ namespace obletec.zaldaTec.Services
                 orders: orders,
                 executionDate: request.ExecutionDate,
                 receiver: new io.zaldatec.web_form_20.Model.DirectDebitWithAccountReceiver(request.Receiver.AccountId),
-                directDebitType: request.DirectDebitType,
-                sequenceType: request.SequenceType,
+                directDebitType: (io.zaldatec.web_form_20.Model.DirectDebitWithAccountDetails.DirectDebitTypeEnum)request.DirectDebitType,
+                sequenceType: (io.zaldatec.web_form_20.Model.DirectDebitWithAccountDetails.SequenceTypeEnum)request.SequenceType,
                 batchBookingPreferred: request.BatchBookingPreferred is null ? default(Option<bool?>) : new Option<bool?>(request.BatchBookingPreferred),
                 batchBookingId: string.IsNullOrEmpty(request.BatchBookingId) ? default(Option<string>) : new Option<string>(request.BatchBookingId),
                 profileId: string.IsNullOrEmpty(request.ProfileId) ? default(Option<string>) : new Option<string>(request.ProfileId),
@@ -341,7 +340,7 @@ namespace obletec.zaldaTec.Services
             {
                 return new GetWebFormBankUrlResponse(xRequestId) { Success = false };
             }
-            return created.ToGetWebFormBankUrlResponse();
+            return created.ToGetWebFormBankUrlResponse(xRequestId);
         }
 
         /// <summary>

@@ -66,8 +66,7 @@ namespace obletec.zaldaTec.Services
                 page: request.Page.HasValue ? new Option<int>(request.Page.Value) : default,
                 perPage: request.PerPage.HasValue ? new Option<int>(request.PerPage.Value) : default,
                 order: request.Order?.Count > 0 ? new Option<List<string>>(request.Order) : default,
-                lastResourceId: default,
-                token: token);
+                cancellationToken: token);
 
             // Error replies throw here, before any data is read; a null result skips this and ends
             // up as a failed response.
@@ -93,8 +92,7 @@ namespace obletec.zaldaTec.Services
                 page: request.Page.HasValue ? new Option<int>(request.Page.Value) : default,
                 perPage: request.PerPage.HasValue ? new Option<int>(request.PerPage.Value) : default,
                 order: request.Order?.Count > 0 ? new Option<List<string>>(request.Order) : default,
-                lastResourceId: default,
-                token: token);
+                cancellationToken: token);
 
             // Same order as the standing-order call: throw on error first, then read the request
             // id and the payload.

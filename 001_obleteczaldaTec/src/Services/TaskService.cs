@@ -56,7 +56,7 @@ namespace obletec.zaldaTec.Services
                     : new Option<string>(string.Join(",", request.Order)),
                 page: request.Page is null ? default : new Option<int>((int) request.Page),
                 perPage: request.PerPage is null ? default : new Option<int>((int) request.PerPage),
-                token: token
+                cancellationToken: token
             );
 
             // Throws on an error reply before the payload is read, so a failed response below only
@@ -79,7 +79,7 @@ namespace obletec.zaldaTec.Services
             // The id goes out as given, with no check that it is set or positive.
             var result = await api.GetTaskAsync(
                 id: request.Id,
-                token: token
+                cancellationToken: token
             );
 
             result?.ThrowOnError();

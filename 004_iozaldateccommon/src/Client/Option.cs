@@ -40,5 +40,10 @@ namespace io.zaldatec.common.Client
         /// Unwraps the value; an unset option gives the type's default.
         /// </summary>
         public static implicit operator TType(Option<TType> option) => option.Value;
+
+        /// <summary>
+        /// Wraps a value as set.
+        /// </summary>
+        public static implicit operator Option<TType>(TType value) => new(value);
     }
 }
