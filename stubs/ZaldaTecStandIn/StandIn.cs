@@ -40,6 +40,8 @@ public static partial class StandIn
 
         MapTokens(app, state);
         MapUsers(app, state);
+        MapWebForms(app, state);
+        MapAccounts(app, state);
         return app;
     }
 

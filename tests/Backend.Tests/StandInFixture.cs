@@ -1,6 +1,8 @@
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using obletec.zaldaTec.Contracts;
+using obletec.zaldaTec.Contracts.Enums;
 using obletec.zaldaTec.Contracts.Requests;
 using obletec.zaldaTec.Extensions;
 using obletec.zaldaTec.Services;
@@ -54,6 +56,19 @@ public sealed class StandInFixture : IAsyncLifetime
         await Get<UserService>().CreateUserAsync(user);
         var token = await Get<AuthenticationService>().GetUserTokenAsync(user.Id, user.Password, Settings["Client:ClientId"]!, Settings["Client:ClientSecret"]!);
         return (user.Id, user.Password, token.Token);
+    }
+
+    /// <summary>
+    /// A bank connection imported through the web form, its URL opened as the user's browser would.
+    /// </summary>
+    public async Task<long> ImportAsync(string token, ImportBankDetails bank, params WebFormAccountType[] accountTypes)
+    {
+        var accounts = Get<AccountService>();
+        var form = await accounts.CreateForBankConnectionImportAsync(new GetWebFormBankUrlRequest { AuthToken = token, Bank = bank, AccountTypes = accountTypes.Length > 0 ? [.. accountTypes] : null });
+        using var browser = new HttpClient();
+        (await browser.GetAsync(form.Data!.Url)).EnsureSuccessStatusCode();
+        var status = await accounts.GetWebFormStatusAsync(new GetWebFormStatusRequest { AuthToken = token, WebFormId = form.Data.Id! });
+        return status.Data!.Payload.BankConnectionId!.Value;
     }
 
     public async Task DisposeAsync()
