@@ -1,6 +1,7 @@
 using System.Text.Json;
 using io.zaldatec.access.Model;
 using io.zaldatec.common.Client;
+using Microsoft.AspNetCore.Builder;
 
 namespace ZaldaTecStandIn;
 
@@ -57,4 +58,11 @@ public sealed partial class State
     /// </summary>
     public static string BaseUrl(Microsoft.AspNetCore.Http.HttpContext context) =>
         $"{context.Request.Scheme}://{context.Request.Host}";
+}
+
+public static partial class StandIn
+{
+    static void MapBanks(WebApplication app, State state)
+    {
+    }
 }

@@ -42,6 +42,16 @@ public static partial class StandIn
         MapUsers(app, state);
         MapWebForms(app, state);
         MapAccounts(app, state);
+        MapAdmin(app, state);
+        MapBanks(app, state);
+        MapBankConnections(app, state);
+        MapTasks(app, state);
+        MapTransactions(app, state);
+        MapMock(app, state);
+        MapPayments(app, state);
+        MapStandingOrders(app, state);
+        MapConfiguration(app, state);
+        MapIdent(app, state);
         return app;
     }
 

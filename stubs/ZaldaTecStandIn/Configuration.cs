@@ -1,0 +1,10 @@
+using Microsoft.AspNetCore.Builder;
+
+namespace ZaldaTecStandIn;
+
+public static partial class StandIn
+{
+    static void MapConfiguration(WebApplication app, State state)
+    {
+    }
+}
