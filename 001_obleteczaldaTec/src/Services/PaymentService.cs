@@ -158,16 +158,15 @@ namespace obletec.zaldaTec.Services
                         bankName: string.IsNullOrEmpty(o.Recipient.BankName) ? default(Option<string>) : new Option<string>(o.Recipient.BankName),
                         address: (Option<io.zaldatec.web_form_20.Model.AddressData>)(o.Recipient.Address is null
                             ? null
-                            : new io.zaldatec.web_form_20.Model.AddressData
-                            {
-                                Street = (string?)(string.IsNullOrEmpty(o.Recipient.Address.Street) ? default(Option<string>) : new Option<string>(o.Recipient.Address.Street)),
-                                HouseNumber = (string?)(string.IsNullOrEmpty(o.Recipient.Address.HouseNumber) ? default(Option<string>) : new Option<string>(o.Recipient.Address.HouseNumber)),
-                                PostCode = (string?)(string.IsNullOrEmpty(o.Recipient.Address.PostCode) ? default(Option<string>) : new Option<string>(o.Recipient.Address.PostCode)),
-                                City = (string?)(string.IsNullOrEmpty(o.Recipient.Address.City) ? default(Option<string>) : new Option<string>(o.Recipient.Address.City)),
-                                Country = (io.zaldatec.web_form_20.Model.CountryCode?)(o.Recipient.Address.Country is null
+                            : new io.zaldatec.web_form_20.Model.AddressData(
+                                street: (string.IsNullOrEmpty(o.Recipient.Address.Street) ? default(Option<string>) : new Option<string>(o.Recipient.Address.Street)),
+                                houseNumber: (string.IsNullOrEmpty(o.Recipient.Address.HouseNumber) ? default(Option<string>) : new Option<string>(o.Recipient.Address.HouseNumber)),
+                                postCode: (string.IsNullOrEmpty(o.Recipient.Address.PostCode) ? default(Option<string>) : new Option<string>(o.Recipient.Address.PostCode)),
+                                city: (string.IsNullOrEmpty(o.Recipient.Address.City) ? default(Option<string>) : new Option<string>(o.Recipient.Address.City)),
+                                country: (o.Recipient.Address.Country is null
                                     ? default(Option<io.zaldatec.web_form_20.Model.CountryCode?>)
                                     : new Option<io.zaldatec.web_form_20.Model.CountryCode?>((io.zaldatec.web_form_20.Model.CountryCode)o.Recipient.Address.Country.Value))
-                            })),
+                            ))),
                     amount: new io.zaldatec.web_form_20.Model.Amount(o.Amount.Value, CommonMappingExtensions.MapToZaldaTecCurrency(o.Amount.Currency)!.Value),
                     structuredRemittanceInformation: o.StructuredRemittanceInformation is null
                         ? default(Option<List<string>>)
@@ -233,16 +232,15 @@ namespace obletec.zaldaTec.Services
                         bankName: string.IsNullOrEmpty(o.Recipient.BankName) ? default(Option<string>) : new Option<string>(o.Recipient.BankName),
                         address: (Option<io.zaldatec.web_form_20.Model.AddressData>)(o.Recipient.Address is null
                             ? null
-                            : new io.zaldatec.web_form_20.Model.AddressData
-                            {
-                                Street = (string?)(string.IsNullOrEmpty(o.Recipient.Address.Street) ? default(Option<string>) : new Option<string>(o.Recipient.Address.Street)),
-                                HouseNumber = (string?)(string.IsNullOrEmpty(o.Recipient.Address.HouseNumber) ? default(Option<string>) : new Option<string>(o.Recipient.Address.HouseNumber)),
-                                PostCode = (string?)(string.IsNullOrEmpty(o.Recipient.Address.PostCode) ? default(Option<string>) : new Option<string>(o.Recipient.Address.PostCode)),
-                                City = (string?)(string.IsNullOrEmpty(o.Recipient.Address.City) ? default(Option<string>) : new Option<string>(o.Recipient.Address.City)),
-                                Country = (io.zaldatec.web_form_20.Model.CountryCode?)(o.Recipient.Address.Country is null
+                            : new io.zaldatec.web_form_20.Model.AddressData(
+                                street: (string.IsNullOrEmpty(o.Recipient.Address.Street) ? default(Option<string>) : new Option<string>(o.Recipient.Address.Street)),
+                                houseNumber: (string.IsNullOrEmpty(o.Recipient.Address.HouseNumber) ? default(Option<string>) : new Option<string>(o.Recipient.Address.HouseNumber)),
+                                postCode: (string.IsNullOrEmpty(o.Recipient.Address.PostCode) ? default(Option<string>) : new Option<string>(o.Recipient.Address.PostCode)),
+                                city: (string.IsNullOrEmpty(o.Recipient.Address.City) ? default(Option<string>) : new Option<string>(o.Recipient.Address.City)),
+                                country: (o.Recipient.Address.Country is null
                                     ? default(Option<io.zaldatec.web_form_20.Model.CountryCode?>)
                                     : new Option<io.zaldatec.web_form_20.Model.CountryCode?>((io.zaldatec.web_form_20.Model.CountryCode)o.Recipient.Address.Country.Value))
-                            })),
+                            ))),
                     amount: new io.zaldatec.web_form_20.Model.Amount(o.Amount.Value, CommonMappingExtensions.MapToZaldaTecCurrency(o.Amount.Currency)!.Value),
                     structuredRemittanceInformation: o.StructuredRemittanceInformation is null
                         ? default(Option<List<string>>)

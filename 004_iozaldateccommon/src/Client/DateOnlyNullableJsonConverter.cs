@@ -30,7 +30,7 @@ namespace io.zaldatec.common.Client
             string value = reader.GetString()!;
             foreach (var format in Formats)
             {
-                if (DateOnly.TryParseExact(value, format, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AdjustToUniversal | System.Globalization.DateTimeStyles.AssumeUniversal, out DateOnly result))
+                if (DateOnly.TryParseExact(value, format, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateOnly result))
                     return result;
             }
 

@@ -42,8 +42,8 @@ namespace io.zaldatec.common.Client
         public static implicit operator TType(Option<TType> option) => option.Value;
 
         /// <summary>
-        /// Wraps a value as set.
+        /// Wraps a value as set; null gives an unset option, so the property is left out.
         /// </summary>
-        public static implicit operator Option<TType>(TType value) => new(value);
+        public static implicit operator Option<TType>(TType value) => value is null ? default : new(value);
     }
 }
