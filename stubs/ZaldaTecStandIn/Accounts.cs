@@ -1,3 +1,4 @@
+// Part of the stand-in server (see StandIn.cs), not the real banking API; it serves GET/PATCH/DELETE /api/v2/accounts, /api/v2/accounts/{id} and GET /api/v2/accounts/dailyBalances.
 using io.zaldatec.access.Model;
 using io.zaldatec.common.Client;
 using Microsoft.AspNetCore.Builder;

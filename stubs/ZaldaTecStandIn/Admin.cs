@@ -1,3 +1,4 @@
+// Part of the stand-in server (see StandIn.cs), not the real banking API; it serves GET /api/v2/mandatorAdmin/getUserList and POST /api/v2/mandatorAdmin/deleteUsers.
 using System.Globalization;
 using System.Text.Json;
 using io.zaldatec.access.Model;

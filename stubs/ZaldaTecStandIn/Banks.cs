@@ -1,3 +1,4 @@
+// Part of the stand-in server (see StandIn.cs), not the real banking API; it serves GET /api/v2/banks, /api/v2/banks/{id} and the bank icons under /images/banks/{id}/.
 using System.Text.Json;
 using io.zaldatec.access.Model;
 using io.zaldatec.common.Client;

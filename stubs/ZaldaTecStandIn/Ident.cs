@@ -1,3 +1,4 @@
+// Part of the stand-in server (see StandIn.cs), not the real banking API; it serves POST /ibanNameCheck (the KYC API).
 using io.zaldatec.common.Client;
 using io.zaldatec.kyc.Model;
 using Microsoft.AspNetCore.Builder;

@@ -1,3 +1,4 @@
+// Part of the stand-in server (see StandIn.cs), not the real banking API; it serves POST /api/v2/tests/mockBatchUpdate.
 using io.zaldatec.access.Model;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;

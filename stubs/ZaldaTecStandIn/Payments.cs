@@ -1,3 +1,4 @@
+// Part of the stand-in server (see StandIn.cs), not the real banking API; it serves POST /api/webForms/standingOrder, standalonePayment, paymentWithAccountId, directDebitWithAccountId and GET /api/v2/payments.
 using io.zaldatec.access.Model;
 using io.zaldatec.common.Client;
 using io.zaldatec.web_form_20.Model;

@@ -1,3 +1,4 @@
+// Part of the stand-in server (see StandIn.cs), not the real banking API; it serves no endpoint and holds the query and paging helpers its handlers share.
 using System.Globalization;
 using io.zaldatec.common.Model;
 using Microsoft.AspNetCore.Http;

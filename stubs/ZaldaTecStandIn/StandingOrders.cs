@@ -1,3 +1,4 @@
+// Part of the stand-in server (see StandIn.cs), not the real banking API; it serves GET /api/v2/standingOrders and /api/v2/bankSideStandingOrders.
 using io.zaldatec.access.Model;
 using io.zaldatec.common.Model;
 using io.zaldatec.web_form_20.Model;

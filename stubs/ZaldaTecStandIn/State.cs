@@ -1,3 +1,4 @@
+// Part of the stand-in server (see StandIn.cs), not the real banking API; it serves no endpoint and holds its in-memory state, clients and tokens that every handler works on.
 using System.Security.Cryptography;
 using System.Text.Json;
 using io.zaldatec.access.Model;

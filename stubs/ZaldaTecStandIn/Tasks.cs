@@ -1,3 +1,4 @@
+// Part of the stand-in server (see StandIn.cs), not the real banking API; it serves POST /api/tasks/backgroundUpdate, GET /api/tasks and /api/tasks/{id}.
 using io.zaldatec.web_form_20.Model;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;

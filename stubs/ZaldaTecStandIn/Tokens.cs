@@ -1,3 +1,4 @@
+// Part of the stand-in server (see StandIn.cs), not the real banking API; it serves POST /api/v2/oauth/token and /api/v2/oauth/revoke.
 using io.zaldatec.access.Model;
 using io.zaldatec.common.Client;
 using Microsoft.AspNetCore.Builder;

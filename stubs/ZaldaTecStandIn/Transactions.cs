@@ -1,3 +1,4 @@
+// Part of the stand-in server (see StandIn.cs), not the real banking API; it serves GET/PATCH /api/v2/transactions, GET/PATCH/DELETE /api/v2/transactions/{id}.
 using io.zaldatec.access.Model;
 using io.zaldatec.common.Model;
 using Microsoft.AspNetCore.Builder;

@@ -1,3 +1,4 @@
+// Part of the stand-in server (see StandIn.cs), not the real banking API; it serves POST/GET/PATCH/DELETE /api/v2/users, DELETE /api/v2/users/{userId}, POST /api/v2/users/verify/{userId}, GET /api/v2/users/verificationStatus, POST /api/v2/users/requestPasswordChange and executePasswordChange.
 using System.Security.Cryptography;
 using System.Text;
 using io.zaldatec.access.Model;

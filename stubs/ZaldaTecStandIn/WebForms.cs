@@ -1,3 +1,4 @@
+// Part of the stand-in server (see StandIn.cs), not the real banking API; it serves POST /api/webForms/bankConnectionImport, GET /api/webForms/{id} and the web form page /webForm/{id}.
 using System.Numerics;
 using io.zaldatec.access.Model;
 using io.zaldatec.common.Client;

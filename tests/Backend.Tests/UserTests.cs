@@ -32,6 +32,17 @@ public class UserTests(StandInFixture standIn)
     }
 
     [Fact]
+    public async Task AUserIsVerifiedWithTheClientToken()
+    {
+        var users = standIn.Get<UserService>();
+        var (id, _, _) = await standIn.NewUserAsync();
+
+        Assert.False((await users.GetVerificationStatusAsync(new GetUserVerificationStatusRequest { Id = id })).Data!.IsVerified);
+        Assert.True((await users.VerifyUserAsync(new VerifyUserRequest { Id = id })).Data!.IsVerified);
+        Assert.True((await users.GetVerificationStatusAsync(new GetUserVerificationStatusRequest { Id = id })).Data!.IsVerified);
+    }
+
+    [Fact]
     public async Task CreatingAUserWhoseIdIsTakenSurfacesAsUnprocessable()
     {
         var (id, _, _) = await standIn.NewUserAsync();

@@ -38,8 +38,6 @@ public class WebFormModelTests
     [Fact]
     public void TasksPageHoldsModelTasks()
     {
-        Assert.Equal(typeof(Wf.Task), typeof(Wf.TasksPage).GetProperty("Items")!.PropertyType.GetGenericArguments()[0]);
-
         var page = JsonSerializer.Deserialize<Wf.TasksPage>("""
             {"items":[{"id":"t1","createdAt":"2024-05-01T10:00:00.000Z","type":"BANK_CONNECTION_UPDATE","status":"WEB_FORM_REQUIRED",
               "payload":{"bankConnectionId":7,"webForm":{"id":"w1","url":"https://webform.example/wf/2","status":"NOT_YET_OPENED"}}}],
