@@ -166,7 +166,7 @@ public class AccountService
             cancellationToken: token
         );
 
-        response.ThrowOnError();
+        response?.ThrowOnError();
         var accountResponse = response?.Ok();
         var xRequestId = response?.GetXRequestId();
 
