@@ -109,7 +109,7 @@ namespace io.zaldatec.access.Model {
         /// </summary>
         public override void Write(Utf8JsonWriter writer, AccountStatus accountStatus, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(accountStatus.ToString());
+            writer.WriteStringValue(AccountStatusValueConverter.ToJsonValue(accountStatus));
         }
     }
 
@@ -136,7 +136,7 @@ namespace io.zaldatec.access.Model {
         /// </summary>
         public override void Write(Utf8JsonWriter writer, AccountStatus? accountStatus, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(accountStatus?.ToString() ?? "null");
+            writer.WriteStringValue(accountStatus.HasValue ? AccountStatusValueConverter.ToJsonValue(accountStatus.Value) : "null");
         }
     }
 }
