@@ -111,7 +111,7 @@ namespace io.zaldatec.access.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, CategorizationStatus categorizationStatus, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(categorizationStatus.ToString());
+            writer.WriteStringValue(CategorizationStatusValueConverter.ToJsonValue(categorizationStatus));
         }
     }
 
@@ -148,7 +148,7 @@ namespace io.zaldatec.access.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, CategorizationStatus? categorizationStatus, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(categorizationStatus?.ToString() ?? "null");
+            writer.WriteStringValue(categorizationStatus.HasValue ? CategorizationStatusValueConverter.ToJsonValue(categorizationStatus.Value) : "null");
         }
     }
 }
