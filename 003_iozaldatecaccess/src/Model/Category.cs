@@ -267,7 +267,7 @@ namespace io.zaldatec.access.Model
 
             writer.WriteBoolean("isCustom", category.IsCustom);
 
-            if (category.ParentIdOption.IsSet)
+            if (category.ParentIdOption.IsSet && category.ParentIdOption.Value != null)
                 writer.WriteNumber("parentId", category.ParentIdOption!.Value!.Value);
 
             if (category.ParentNameOption.IsSet)
