@@ -204,7 +204,12 @@ namespace io.zaldatec.access.Model
             writer.WriteString("name", categoryParams.Name);
 
             if (categoryParams.ParentIdOption.IsSet)
-                writer.WriteNumber("parentId", categoryParams.ParentIdOption!.Value!.Value);
+            {
+                if (categoryParams.ParentIdOption.Value != null)
+                    writer.WriteNumber("parentId", categoryParams.ParentIdOption.Value.Value);
+                else
+                    writer.WriteNull("parentId");
+            }
         }
     }
 }
