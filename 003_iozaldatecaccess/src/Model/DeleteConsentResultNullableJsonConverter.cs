@@ -18,9 +18,11 @@ namespace io.zaldatec.access.Model
         /// <returns></returns>
         public override DeleteConsentResult? Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
         {
-            // The reading rules match the non-nullable converter: JSON null and unknown text both
-            // throw JsonException, so this Read never returns null.
+            // Unknown text throws JsonException, as in the non-nullable converter; JSON null
+            // is read as null.
             var rawValue = reader.GetString();
+            if (rawValue == null)
+                return null;
             DeleteConsentResult? result = rawValue == null
                 ? null
                 : DeleteConsentResultValueConverter.FromStringOrDefault(rawValue);
@@ -37,7 +39,10 @@ namespace io.zaldatec.access.Model
         public override void Write(Utf8JsonWriter writer, DeleteConsentResult? deleteConsentResult, JsonSerializerOptions options)
         {
             // A set value is written as its JSON text, for example NOTDELETED as "NOT_DELETED".
-            writer.WriteStringValue(deleteConsentResult.HasValue ? DeleteConsentResultValueConverter.ToJsonValue(deleteConsentResult.Value) : "null");
+            if (deleteConsentResult.HasValue)
+                writer.WriteStringValue(DeleteConsentResultValueConverter.ToJsonValue(deleteConsentResult.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }
