@@ -430,7 +430,7 @@ public class ErrorCodeJsonConverter : JsonConverter<ErrorCode>
 
     public override void Write(Utf8JsonWriter writer, ErrorCode errorCode, JsonSerializerOptions options)
     {
-        writer.WriteStringValue(errorCode.ToString());
+        writer.WriteStringValue(ErrorCodeValueConverter.ToJsonValue(errorCode));
     }
 }
 
@@ -459,6 +459,6 @@ public class ErrorCodeNullableJsonConverter : JsonConverter<ErrorCode?>
 
     public override void Write(Utf8JsonWriter writer, ErrorCode? errorCode, JsonSerializerOptions options)
     {
-        writer.WriteStringValue(errorCode?.ToString() ?? "null");
+        writer.WriteStringValue(errorCode.HasValue ? ErrorCodeValueConverter.ToJsonValue(errorCode.Value) : "null");
     }
 }
