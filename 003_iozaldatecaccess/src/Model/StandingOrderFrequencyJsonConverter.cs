@@ -41,8 +41,8 @@ namespace io.zaldatec.access.Model;
         /// <returns></returns>
         public override void Write(Utf8JsonWriter writer, StandingOrderFrequency standingOrderFrequency, JsonSerializerOptions options)
         {
-            // Writes the enum name, not the code from ToJsonValue, so EVERYTWOMONTHS comes out as
-            // "EVERYTWOMONTHS", which FromStringOrDefault does not read back.
-            writer.WriteStringValue(standingOrderFrequency.ToString());
+            // Writes the code from ToJsonValue, not the enum name, so FromStringOrDefault
+            // reads it back.
+            writer.WriteStringValue(StandingOrderFrequencyValueConverter.ToJsonValue(standingOrderFrequency));
         }
     }
