@@ -470,10 +470,12 @@ public sealed class IdentAndPayApi : IIdentAndPayApi
             // Timestamp taken just before sending, for the duration log line.
             var requestedAtLocalVar = DateTime.UtcNow;
             using var httpResponseMessageLocalVar = await HttpClient.SendAsync(httpRequestMessageLocalVar, cancellationToken).ConfigureAwait(false);
-            // The body is read as a string, like the other calls.
-            var contentLocalVar = await httpResponseMessageLocalVar.Content.ReadAsStringAsync(cancellationToken).ConfigureAwait(false);
+            // The body is read as bytes so the PDF stays intact; a text copy is kept for JSON error bodies.
+            var contentBytesLocalVar = await httpResponseMessageLocalVar.Content.ReadAsByteArrayAsync(cancellationToken).ConfigureAwait(false);
+            var contentLocalVar = System.Text.Encoding.UTF8.GetString(contentBytesLocalVar);
 
             var apiResponseLocalVar = new GetIdentAndPayPdfApiResponse(LoggerFactory.CreateLogger<GetIdentAndPayPdfApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, contentLocalVar, "/identAndPay/{processToken}/pdf", requestedAtLocalVar, _jsonSerializerOptions);
+            apiResponseLocalVar.ContentBytes = contentBytesLocalVar;
 
             AfterGetIdentAndPayPdfDefaultImplementation(apiResponseLocalVar, processToken, acceptLanguage);
 
@@ -1054,6 +1056,11 @@ public sealed class IdentAndPayApi : IIdentAndPayApi
         public ILogger<GetIdentAndPayPdfApiResponse> Logger { get; }
 
         /// <summary>
+        /// The raw response body bytes
+        /// </summary>
+        internal byte[]? ContentBytes;
+
+        /// <summary>
         /// The <see cref="GetIdentAndPayPdfApiResponse" /> class.
         /// </summary>
         /// <exception cref="ArgumentNullException">Throw if required parameters are null</exception>
@@ -1085,7 +1092,7 @@ public sealed class IdentAndPayApi : IIdentAndPayApi
             if (!IsOk)
                 return null;
 
-            return System.Text.Json.JsonSerializer.Deserialize<Stream?>(RawContent, _jsonSerializerOptions)!;
+            return new MemoryStream(ContentBytes ?? System.Text.Encoding.UTF8.GetBytes(RawContent));
         }
 
         /// <summary>
