@@ -206,7 +206,7 @@ public class StateEnumJsonConverter : JsonConverter<StateEnum>
     /// <param name="options"></param>
     public override void Write(Utf8JsonWriter writer, StateEnum stateEnum, JsonSerializerOptions options)
     {
-        writer.WriteStringValue(stateEnum.ToString());
+        writer.WriteStringValue(StateEnumValueConverter.ToJsonValue(stateEnum));
     }
 }
 
@@ -247,6 +247,9 @@ public class StateEnumNullableJsonConverter : JsonConverter<StateEnum?>
     /// <param name="options"></param>
     public override void Write(Utf8JsonWriter writer, StateEnum? stateEnum, JsonSerializerOptions options)
     {
-        writer.WriteStringValue(stateEnum?.ToString() ?? "null");
+        if (stateEnum == null)
+            writer.WriteNullValue();
+        else
+            writer.WriteStringValue(StateEnumValueConverter.ToJsonValue(stateEnum.Value));
     }
 }
