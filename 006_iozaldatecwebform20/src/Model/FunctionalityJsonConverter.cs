@@ -238,23 +238,27 @@ namespace io.zaldatec.web_form_20.Model
             if (functionality.AccountSelectionConfigurationOption.IsSet && functionality.AccountSelectionConfiguration == null)
                 throw new ArgumentNullException(nameof(functionality.AccountSelectionConfiguration), "Property is required for class Functionality.");
 
-            // Value!.Value assumes the option holds a value; an unset or null bankBanner throws
-            // InvalidOperationException on the nullable, so each enum option must be filled before
-            // writing.
-            var bankBankerRawValue = Functionality.BankBannerEnumToJsonValue(functionality.BankBannerOption.Value!.Value);
-            // A null from the mapping is written as an explicit JSON null, not left out.
-            if (bankBankerRawValue != null)
-                writer.WriteString("bankBanner", bankBankerRawValue);
-            else
-                writer.WriteNull("bankBanner");
+            // An enum option that is unset or holds null is left out of the output.
+            if (functionality.BankBannerOption.Value != null)
+            {
+                var bankBankerRawValue = Functionality.BankBannerEnumToJsonValue(functionality.BankBannerOption.Value!.Value);
+                // A null from the mapping is written as an explicit JSON null, not left out.
+                if (bankBankerRawValue != null)
+                    writer.WriteString("bankBanner", bankBankerRawValue);
+                else
+                    writer.WriteNull("bankBanner");
+            }
 
-            var progressBarRawValue = Functionality.ProgressBarEnumToJsonValue(functionality.ProgressBarOption.Value!.Value);
-            if (progressBarRawValue != null)
-                writer.WriteString("progressBar", progressBarRawValue);
-            else
-                writer.WriteNull("progressBar");
+            if (functionality.ProgressBarOption.Value != null)
+            {
+                var progressBarRawValue = Functionality.ProgressBarEnumToJsonValue(functionality.ProgressBarOption.Value!.Value);
+                if (progressBarRawValue != null)
+                    writer.WriteString("progressBar", progressBarRawValue);
+                else
+                    writer.WriteNull("progressBar");
+            }
 
-            // Unlike the enum fields, object and boolean fields are written only when set;
+            // Object and boolean fields are written only when set;
             // set-to-null writes null, unset writes nothing.
             if (functionality.BankSearchOption.IsSet)
             {
@@ -267,41 +271,59 @@ namespace io.zaldatec.web_form_20.Model
                     writer.WriteNull("bankSearch");
             }
 
-            var bankLoginHintRawValue = Functionality.BankLoginHintEnumToJsonValue(functionality.BankLoginHintOption.Value!.Value);
-            if (bankLoginHintRawValue != null)
-                writer.WriteString("bankLoginHint", bankLoginHintRawValue);
-            else
-                writer.WriteNull("bankLoginHint");
+            if (functionality.BankLoginHintOption.Value != null)
+            {
+                var bankLoginHintRawValue = Functionality.BankLoginHintEnumToJsonValue(functionality.BankLoginHintOption.Value!.Value);
+                if (bankLoginHintRawValue != null)
+                    writer.WriteString("bankLoginHint", bankLoginHintRawValue);
+                else
+                    writer.WriteNull("bankLoginHint");
+            }
 
-            var termsAndConditionsTextRawValue = Functionality.TermsAndConditionsTextEnumToJsonValue(functionality.TermsAndConditionsTextOption.Value!.Value);
-            if (termsAndConditionsTextRawValue != null)
-                writer.WriteString("termsAndConditionsText", termsAndConditionsTextRawValue);
-            else
-                writer.WriteNull("termsAndConditionsText");
+            if (functionality.TermsAndConditionsTextOption.Value != null)
+            {
+                var termsAndConditionsTextRawValue = Functionality.TermsAndConditionsTextEnumToJsonValue(functionality.TermsAndConditionsTextOption.Value!.Value);
+                if (termsAndConditionsTextRawValue != null)
+                    writer.WriteString("termsAndConditionsText", termsAndConditionsTextRawValue);
+                else
+                    writer.WriteNull("termsAndConditionsText");
+            }
 
-            var storeSecretsRawValue = Functionality.StoreSecretsEnumToJsonValue(functionality.StoreSecretsOption.Value!.Value);
-            if (storeSecretsRawValue != null)
-                writer.WriteString("storeSecrets", storeSecretsRawValue);
-            else
-                writer.WriteNull("storeSecrets");
+            if (functionality.StoreSecretsOption.Value != null)
+            {
+                var storeSecretsRawValue = Functionality.StoreSecretsEnumToJsonValue(functionality.StoreSecretsOption.Value!.Value);
+                if (storeSecretsRawValue != null)
+                    writer.WriteString("storeSecrets", storeSecretsRawValue);
+                else
+                    writer.WriteNull("storeSecrets");
+            }
 
-            var storeSecretsSapRawValue = Functionality.StoreSecretsSapEnumToJsonValue(functionality.StoreSecretsSapOption.Value!.Value);
-            if (storeSecretsSapRawValue != null)
-                writer.WriteString("storeSecretsSap", storeSecretsSapRawValue);
-            else
-                writer.WriteNull("storeSecretsSap");
+            if (functionality.StoreSecretsSapOption.Value != null)
+            {
+                var storeSecretsSapRawValue = Functionality.StoreSecretsSapEnumToJsonValue(functionality.StoreSecretsSapOption.Value!.Value);
+                if (storeSecretsSapRawValue != null)
+                    writer.WriteString("storeSecretsSap", storeSecretsSapRawValue);
+                else
+                    writer.WriteNull("storeSecretsSap");
+            }
 
-            var bankDetailsRawValue = Functionality.BankDetailsEnumToJsonValue(functionality.BankDetailsOption.Value!.Value);
-            if (bankDetailsRawValue != null)
-                writer.WriteString("bankDetails", bankDetailsRawValue);
-            else
-                writer.WriteNull("bankDetails");
+            if (functionality.BankDetailsOption.Value != null)
+            {
+                var bankDetailsRawValue = Functionality.BankDetailsEnumToJsonValue(functionality.BankDetailsOption.Value!.Value);
+                if (bankDetailsRawValue != null)
+                    writer.WriteString("bankDetails", bankDetailsRawValue);
+                else
+                    writer.WriteNull("bankDetails");
+            }
 
-            var headerRawValue = Functionality.HeaderEnumToJsonValue(functionality.HeaderOption.Value!.Value);
-            if (headerRawValue != null)
-                writer.WriteString("header", headerRawValue);
-            else
-                writer.WriteNull("header");
+            if (functionality.HeaderOption.Value != null)
+            {
+                var headerRawValue = Functionality.HeaderEnumToJsonValue(functionality.HeaderOption.Value!.Value);
+                if (headerRawValue != null)
+                    writer.WriteString("header", headerRawValue);
+                else
+                    writer.WriteNull("header");
+            }
 
             if (functionality.LanguageOption.IsSet)
             {
@@ -314,11 +336,14 @@ namespace io.zaldatec.web_form_20.Model
                     writer.WriteNull("language");
             }
 
-            var tuvLogoRawValue = Functionality.TuvLogoEnumToJsonValue(functionality.TuvLogoOption.Value!.Value);
-            if (tuvLogoRawValue != null)
-                writer.WriteString("tuvLogo", tuvLogoRawValue);
-            else
-                writer.WriteNull("tuvLogo");
+            if (functionality.TuvLogoOption.Value != null)
+            {
+                var tuvLogoRawValue = Functionality.TuvLogoEnumToJsonValue(functionality.TuvLogoOption.Value!.Value);
+                if (tuvLogoRawValue != null)
+                    writer.WriteString("tuvLogo", tuvLogoRawValue);
+                else
+                    writer.WriteNull("tuvLogo");
+            }
 
             // The inner if/else is the whole body of the outer if, so an unset option writes
             // nothing.
@@ -334,11 +359,14 @@ namespace io.zaldatec.web_form_20.Model
                 else
                     writer.WriteNull("renderAccountSelectionView");
 
-            var accountSelectionRawValue = Functionality.AccountSelectionEnumToJsonValue(functionality.AccountSelectionOption.Value!.Value);
-            if (accountSelectionRawValue != null)
-                writer.WriteString("accountSelection", accountSelectionRawValue);
-            else
-                writer.WriteNull("accountSelection");
+            if (functionality.AccountSelectionOption.Value != null)
+            {
+                var accountSelectionRawValue = Functionality.AccountSelectionEnumToJsonValue(functionality.AccountSelectionOption.Value!.Value);
+                if (accountSelectionRawValue != null)
+                    writer.WriteString("accountSelection", accountSelectionRawValue);
+                else
+                    writer.WriteNull("accountSelection");
+            }
 
             // Written with no null branch: the check at the top has already rejected a set-to-null
             // configuration.
