@@ -213,9 +213,9 @@ namespace io.zaldatec.web_form_20.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, WebFormAccountType accountType, JsonSerializerOptions options)
         {
-            // Enum ToString gives the member name, so CREDITCARD is written as "CREDITCARD", which
+            // Enum ToString would give the member name "CREDITCARD", which
             // FromStringOrDefault does not accept; ToJsonValue gives the parseable "CREDIT_CARD".
-            writer.WriteStringValue(accountType.ToString());
+            writer.WriteStringValue(WebFormAccountTypeValueConverter.ToJsonValue(accountType));
         }
     }
 
@@ -254,7 +254,7 @@ namespace io.zaldatec.web_form_20.Model
         {
             // A null value is written as the string "null", not a JSON null, and that string
             // cannot be read back by Read above.
-            writer.WriteStringValue(accountType?.ToString() ?? "null");
+            writer.WriteStringValue(accountType.HasValue ? WebFormAccountTypeValueConverter.ToJsonValue(accountType.Value) : "null");
         }
     }
 
