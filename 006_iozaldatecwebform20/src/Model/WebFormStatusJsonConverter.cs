@@ -168,7 +168,10 @@ namespace io.zaldatec.web_form_20.Model
 		/// <param name="options"></param>
 		public override void Write(Utf8JsonWriter writer, WebFormStatus? webFormStatus, JsonSerializerOptions options)
 		{
-			writer.WriteStringValue(webFormStatus.HasValue ? WebFormStatusValueConverter.ToJsonValue(webFormStatus.Value) : "null");
+			if (webFormStatus.HasValue)
+				writer.WriteStringValue(WebFormStatusValueConverter.ToJsonValue(webFormStatus.Value));
+			else
+				writer.WriteNullValue();
 		}
 	}
 }
