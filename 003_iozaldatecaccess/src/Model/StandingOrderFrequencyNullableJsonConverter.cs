@@ -40,8 +40,8 @@ namespace io.zaldatec.access.Model;
         /// <returns></returns>
         public override void Write(Utf8JsonWriter writer, StandingOrderFrequency? standingOrderFrequency, JsonSerializerOptions options)
         {
-            // A null value is written as the string "null", not a JSON null, and names are enum
-            // names rather than codes.
-            writer.WriteStringValue(standingOrderFrequency?.ToString() ?? "null");
+            // A null value is written as the string "null", not a JSON null; a set value as its
+            // code from ToJsonValue.
+            writer.WriteStringValue(standingOrderFrequency.HasValue ? StandingOrderFrequencyValueConverter.ToJsonValue(standingOrderFrequency.Value) : "null");
         }
     }
