@@ -49,4 +49,12 @@ public class AccountTests(StandInFixture standIn)
         await Assert.ThrowsAsync<ApiNotFoundException>(() =>
             standIn.Get<AccountService>().GetAccountAsync(new GetAccountRequest { AuthToken = token, AccountId = long.MaxValue }));
     }
+
+    [Fact]
+    public async Task AnAccountReadThatGetsNoAnswerIsNoSuccess()
+    {
+        var (_, _, token) = await standIn.NewUserAsync();
+        var response = await standIn.Get<AccountService>().GetAccountAsync(new GetAccountRequest { AuthToken = token, AccountId = 1 }, new CancellationToken(true));
+        Assert.False(response.Success);
+    }
 }
