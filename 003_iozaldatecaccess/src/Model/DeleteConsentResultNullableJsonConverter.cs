@@ -23,9 +23,7 @@ namespace io.zaldatec.access.Model
             var rawValue = reader.GetString();
             if (rawValue == null)
                 return null;
-            DeleteConsentResult? result = rawValue == null
-                ? null
-                : DeleteConsentResultValueConverter.FromStringOrDefault(rawValue);
+            DeleteConsentResult? result = DeleteConsentResultValueConverter.FromStringOrDefault(rawValue);
             return result ?? throw new JsonException();
         }
 
