@@ -41,7 +41,7 @@ namespace io.zaldatec.access.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, BgStandingOrderFrequency? bgStandingOrderFrequency, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(bgStandingOrderFrequency?.ToString() ?? "null");
+            writer.WriteStringValue(bgStandingOrderFrequency.HasValue ? BgStandingOrderFrequencyValueConverter.ToJsonValue(bgStandingOrderFrequency.Value) : "null");
         }
     }
 }

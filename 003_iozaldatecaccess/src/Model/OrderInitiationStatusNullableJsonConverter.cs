@@ -37,7 +37,7 @@ namespace io.zaldatec.access.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, OrderInitiationStatus? orderInitiationStatus, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(orderInitiationStatus?.ToString() ?? "null");
+            writer.WriteStringValue(orderInitiationStatus.HasValue ? OrderInitiationStatusValueConverter.ToJsonValue(orderInitiationStatus.Value) : "null");
         }
     }
 }

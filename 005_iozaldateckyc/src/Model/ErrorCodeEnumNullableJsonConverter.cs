@@ -44,6 +44,6 @@ namespace io.zaldatec.kyc.Model;
         /// <param name="options">The serializer options.</param>
         public override void Write(Utf8JsonWriter writer, ErrorCodeEnum? errorCodeEnum, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(errorCodeEnum?.ToString() ?? "null");
+            writer.WriteStringValue(errorCodeEnum.HasValue ? ErrorCodeEnumValueConverter.ToJsonValue(errorCodeEnum.Value) : "null");
         }
     }

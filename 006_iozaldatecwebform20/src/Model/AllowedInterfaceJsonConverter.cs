@@ -39,9 +39,7 @@ namespace io.zaldatec.web_form_20.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, AllowedInterface allowedInterface, JsonSerializerOptions options)
         {
-            // Writes the enum member name from ToString, not the mapped JSON value the list
-            // converter writes, so the two can differ for one member.
-            writer.WriteStringValue(allowedInterface.ToString());
+            writer.WriteStringValue(AllowedInterfaceValueConverter.ToJsonValue(allowedInterface));
         }
     }
 
@@ -79,7 +77,7 @@ namespace io.zaldatec.web_form_20.Model
         public override void Write(Utf8JsonWriter writer, AllowedInterface? allowedInterface, JsonSerializerOptions options)
         {
             // A null value is written as the string "null", not as a JSON null token.
-            writer.WriteStringValue(allowedInterface?.ToString() ?? "null");
+            writer.WriteStringValue(allowedInterface.HasValue ? AllowedInterfaceValueConverter.ToJsonValue(allowedInterface.Value) : "null");
         }
     }
 }
