@@ -132,13 +132,13 @@ namespace obletec.zaldaTec.Services
             var response = await authApi.GetTokenAsync("refresh_token", clientId, clientSecret, 
                 Option<string>.None(), new Option<string>(refreshToken), Option<string>.None(), Option<string>.None(), token);
 
-            // A null result means the refresh token was not accepted; callers get the same
-            // exception as for a failed first grant.
+            // A null result means the refresh token was not accepted; the caller then falls back
+            // to a full credentials grant.
             var ok = response.Ok();
             if (ok is null)
             {
                 _logger.LogWarning("Refresh Token invalid or expired.");
-                throw new UnauthorizedAccessException();
+                return null;
             }
 
             return new OAuthResponse {
